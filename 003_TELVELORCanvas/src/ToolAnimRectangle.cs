@@ -1,0 +1,13 @@
+namespace TELVELORCanvas
+{
+    /// <summary>
+    /// Adds nothing to Tool.
+    /// </summary>
+    public class ToolAnimRectangle : Tool
+    {
+        public ToolAnimRectangle()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SelsaRo
+
+{
+    /// <summary>
+    /// Contains no members.
+    /// </summary>
+    public class Effects
+    {
+
+    }
+}

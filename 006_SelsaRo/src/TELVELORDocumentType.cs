@@ -1,0 +1,14 @@
+namespace SelsaRo
+{
+	/// <summary>
+	/// Kinds of document the library distinguishes.
+	/// </summary>
+	public enum TELVELORDocumentType
+	{
+		Animation,
+		Character,
+		SwapGroup,
+		Document,
+		Unknown
+	}
+}
