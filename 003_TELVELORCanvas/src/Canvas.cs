@@ -27,8 +27,8 @@ namespace TELVELORCanvas
         private SelsaRo.Frame currFrame = new SelsaRo.Frame();
         private Bitmap memImage = new Bitmap(1, 1);
         private Graphics surface;
-        private XColor defaultFill = new XColor(ColorType.Argb, Color.Blue);
-        private XColor defaultLine = new XColor(ColorType.Argb, Color.Black);
+        private XColor defaultFill = new XColor(ColorType.Solid, Color.Blue);
+        private XColor defaultLine = new XColor(ColorType.Solid, Color.Black);
         
         private Tool currTool = new ToolPointer();
 
@@ -241,7 +241,7 @@ namespace TELVELORCanvas
         }
 
         /// <summary>
-        /// In Creation mode the finished shape is added to the frame and becomes the only
+        /// In Drawing mode the finished shape is added to the frame and becomes the only
         /// selection. In other modes it is cast to Motion and attached to the first selected
         /// object. A non-Motion shape throws, and an empty selection drops it.
         /// </summary>
@@ -249,7 +249,7 @@ namespace TELVELORCanvas
         {
             switch (this.mode)
             {
-                case DrawingMode.Creation:
+                case DrawingMode.Drawing:
 
                     /// Add objects to the collection
 
@@ -604,7 +604,7 @@ namespace TELVELORCanvas
             if (this.currFrame != null)
             {
                 if (this.currTool.ToolType == DrawingToolType.Pointer || 
-                    this.currTool.ToolType == DrawingToolType.Move)
+                    this.currTool.ToolType == DrawingToolType.AnimPointer)
                 {
                     if (this.currTool.Mode == ToolMode.Rotating || 
                         this.currTool.Mode == ToolMode.Sizing || 

@@ -28,7 +28,7 @@ namespace TELVELORCanvas
         protected DrawingToolType toolType = DrawingToolType.Undefined;
         // flag to indicate tool mode.
         protected ToolMode mode = ToolMode.None;
-        protected ToolSelectorMode selMode = ToolSelectorMode.Select;
+        protected ToolSelectorMode selMode = ToolSelectorMode.None;
         // the Shape being drawn by the tool.
         protected Shape currentShape;
         protected PointF prevPoint;

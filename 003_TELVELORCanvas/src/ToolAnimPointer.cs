@@ -84,10 +84,10 @@ namespace TELVELORCanvas
                 }
                 else if (selMode == ToolSelectorMode.Rotate)
                 {
-                    selMode = ToolSelectorMode.Size;
+                    selMode = ToolSelectorMode.MoveSize;
                 }
-                else if ((selMode == ToolSelectorMode.Size) ||
-                    (selMode == ToolSelectorMode.Select))
+                else if ((selMode == ToolSelectorMode.MoveSize) ||
+                    (selMode == ToolSelectorMode.None))
                 {
                     selMode = ToolSelectorMode.Rotate;
                 }
@@ -98,7 +98,7 @@ namespace TELVELORCanvas
                 // drag.
                 if (Control.ModifierKeys == Keys.Shift)
                 {
-                    selMode = ToolSelectorMode.Select;
+                    selMode = ToolSelectorMode.None;
                     mode = ToolMode.None;
                     return;
                 }
@@ -133,7 +133,7 @@ namespace TELVELORCanvas
             }
             else
             {
-                selMode = ToolSelectorMode.Select;
+                selMode = ToolSelectorMode.None;
                 mode = ToolMode.Boxing;
                 // Starts a selection box anchored at the press point. MouseMove extends it.
                 currentShape = new ShapeSelect();
@@ -187,10 +187,10 @@ namespace TELVELORCanvas
                     PointF sDist = new PointF(location.X - prevPoint.X, location.Y - prevPoint.Y);
                     for (int i = 0; i < selObjects.Count; i++)
                     {
-                        // Every handle drag resizes towards MiddleRight, whichever handle was
+                        // Every handle drag resizes towards East, whichever handle was
                         // grabbed.
                         selObjects[i].Resize(
-                            SizeDirection.MiddleRight, sDist);
+                            SizeDirection.East, sDist);
                     }
                     break;
                 // Rotating only updates the cursor. Nothing is rotated, and it returns before
@@ -275,7 +275,7 @@ namespace TELVELORCanvas
         {
             for (int i = 0; i < selObjects.Count; i++)
             {
-                if (selObjects[i].Type == XObjectType.Primitive)
+                if (selObjects[i].Type == XObjectType.Shape)
                 {
                     Shape shp = (Shape)selObjects[i];
                     int selIndex = shp.HitTestSelectors(parentSurface, p, selMode);
@@ -298,21 +298,21 @@ namespace TELVELORCanvas
         {
             switch (dir)
             {
-                case SizeDirection.TopLeft:
+                case SizeDirection.NorthWest:
                     return Cursors.SizeNWSE;
-                case SizeDirection.TopCenter:
+                case SizeDirection.North:
                     return Cursors.SizeNS;
-                case SizeDirection.TopRight:
+                case SizeDirection.NorthEast:
                     return Cursors.SizeNESW;
-                case SizeDirection.MiddleLeft:
+                case SizeDirection.West:
                     return Cursors.SizeWE;
-                case SizeDirection.MiddleRight:
+                case SizeDirection.East:
                     return Cursors.SizeWE;
-                case SizeDirection.BottomLeft:
+                case SizeDirection.SouthWest:
                     return Cursors.SizeNESW;
-                case SizeDirection.BottomCenter:
+                case SizeDirection.South:
                     return Cursors.SizeNS;
-                case SizeDirection.BottomRight:
+                case SizeDirection.SouthEast:
                     return Cursors.SizeNWSE;
                 // Any direction not listed falls back to the all-directions cursor.
                 default:

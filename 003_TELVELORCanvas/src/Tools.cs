@@ -193,7 +193,7 @@ namespace TELVELORCanvas
             switch (ToolType)
             {
                 case DrawingToolType.AnimPath:
-                    currentShape = new Motion(MotionType.Segment);
+                    currentShape = new Motion(MotionType.MotionPath);
                     break;
             }
             currentShape.AppendPoint(startPoint, true);
@@ -719,17 +719,17 @@ namespace TELVELORCanvas
 						this.OnSelectionChanged();
 					}
 						//if its already selected, and its a rotating selector...
-					else if (selMode == ToolSelectorMode.Rotating)
+					else if (selMode == ToolSelectorMode.Rotate)
 					{
 						//switch to sizing selectors
-						selMode = ToolSelectorMode.Sizing;
+						selMode = ToolSelectorMode.MoveSize;
 					}
 						//if its already selected and its sizing...
-					else if (selMode == ToolSelectorMode.Sizing || 
+					else if (selMode == ToolSelectorMode.MoveSize || 
 						selMode == ToolSelectorMode.None)
 					{
 						//...switch to rotating 
-						selMode = ToolSelectorMode.Rotating;
+						selMode = ToolSelectorMode.Rotate;
 					}
 				}
 			}
@@ -755,7 +755,7 @@ namespace TELVELORCanvas
 			{
 				if ((int)direction >= 0)
 				{
-					if (selMode == ToolSelectorMode.Rotating)
+					if (selMode == ToolSelectorMode.Rotate)
 						mode = ToolMode.Rotating;
 					else
 						mode = ToolMode.Sizing;
@@ -787,7 +787,7 @@ namespace TELVELORCanvas
 						if (hitIndex >= 0)
 						{
 							string fileName = System.IO.Path.Combine(Application.StartupPath, "rotate.cur");
-							if (selMode == ToolSelectorMode.Rotating)
+							if (selMode == ToolSelectorMode.Rotate)
 							{
 								this.OnCursorChange(new Cursor(fileName));
 							}
@@ -927,21 +927,21 @@ namespace TELVELORCanvas
 		{
 			switch (dir)
 			{
-				case SizeDirection.NW:
+				case SizeDirection.NorthWest:
 					return Cursors.SizeNWSE;
-				case SizeDirection.N:
+				case SizeDirection.North:
 					return Cursors.SizeNS;
-				case SizeDirection.NE:
+				case SizeDirection.NorthEast:
 					return Cursors.SizeNESW;
-				case SizeDirection.E:
+				case SizeDirection.East:
 					return Cursors.SizeWE;
-				case SizeDirection.W:
+				case SizeDirection.West:
 					return Cursors.SizeWE;
-				case SizeDirection.SW:
+				case SizeDirection.SouthWest:
 					return Cursors.SizeNESW;
-				case SizeDirection.S:
+				case SizeDirection.South:
 					return Cursors.SizeNS;
-				case SizeDirection.SE:
+				case SizeDirection.SouthEast:
 					return Cursors.SizeNWSE;
 				default:
 					return Cursors.SizeAll;

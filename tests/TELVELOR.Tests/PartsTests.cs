@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BririNix;
+using SelsaRo;
+using TELVELORCanvas;
+using Xunit;
+
+namespace TELVELOR.Tests
+{
+    public class PartsTests
+    {
+        internal static void Drag(Canvas canvas, PointF from, PointF to)
+        {
+            canvas.DrawingTool.MouseDown(from, MouseButtons.Left, 1);
+            canvas.DrawingTool.MouseMove(to, MouseButtons.Left, 0);
+            canvas.DrawingTool.MouseUp(to, MouseButtons.Left, 1);
+        }
+
+        [Fact]
+        public void RectangleDrawnOnCanvasIsAddedToTheWorkingFrame()
+        {
+            Canvas canvas = new Canvas();
+            canvas.DrawingTool = new ToolDiPoint(DrawingToolType.Rectangle);
+            Drag(canvas, new PointF(10, 10), new PointF(60, 40));
+
+            ShapeRectangle rect = Assert.IsType<ShapeRectangle>(Assert.Single(canvas.WorkingFrame.XObjects));
+            Assert.Same(rect, Assert.Single(canvas.SelectedObjects));
+            Assert.Equal(new RectangleF(10, 10, 50, 30), rect.Bounds);
+            Assert.Equal(DrawingToolType.Pointer, canvas.DrawingTool.ToolType);
+        }
+
+        [Fact]
+        public void AnimationPathAddsAMotionPathToTheSelectedObject()
+        {
+            Canvas canvas = new Canvas();
+            canvas.DrawingTool = new ToolDiPoint(DrawingToolType.Rectangle);
+            Drag(canvas, new PointF(10, 10), new PointF(30, 30));
+            XObject shape = canvas.SelectedObjects[0];
+
+            canvas.Mode = DrawingMode.Animation;
+            canvas.DrawingTool = new ToolAnimPath(DrawingToolType.AnimPath);
+            canvas.DrawingTool.MouseDown(new PointF(100, 100), MouseButtons.Left, 1);
+            canvas.DrawingTool.MouseMove(new PointF(150, 120), MouseButtons.None, 0);
+            canvas.DrawingTool.MouseDoubleClick(new PointF(150, 120), MouseButtons.Left, 2);
+
+            Motion motion = Assert.Single(shape.Motions);
+            Assert.Equal(MotionType.MotionPath, motion.MotionType);
+            Assert.Single(canvas.WorkingFrame.XObjects);
+        }
+
+        [Fact]
+        public void TimelineAddLayerButtonRaisesLayerAdded()
+        {
+            Timeline timeline = new Timeline();
+            int added = 0;
+            timeline.LayerAdded += (s, e) => added++;
+            ToolStripItem button = timeline.Controls.Find("toolStripLayers", true).OfType<ToolStrip>()
+                .SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == "btnAddLayer");
+            button.PerformClick();
+
+            Assert.Equal(1, added);
+            Assert.Equal(1, timeline.Items.Count);
+        }
+
+        [Fact]
+        public void AnimationSavedAndLoadedKeepsLayersFramesAndShapes()
+        {
+            Animation movie = new Animation { Resolution = new Size(320, 240), FPS = 12 };
+            SelsaRo.Frame frame = new SelsaRo.Frame(0, 3);
+            ShapeRectangle rect = new ShapeRectangle();
+            rect.AppendPoint(new PointF(5, 5), true);
+            rect.AppendPoint(new PointF(25, 15), true);
+            frame.XObjects.Add(rect);
+            movie.Layers.Add(new Layer());
+            movie.Layers[0].Frames.Add(frame);
+            string file = Path.GetTempFileName();
+
+            Assert.True(AnimIO.Save(file, movie));
+            Animation loaded = AnimIO.Load(file);
+
+            Assert.Equal(new Size(320, 240), loaded.Resolution);
+            Assert.Equal(3, loaded.GetTotalFrames());
+            XObject shape = Assert.Single(loaded.Layers[0].Frames[0].XObjects);
+            Assert.Equal(new RectangleF(5, 5, 20, 10), shape.Bounds);
+        }
+
+        [Fact]
+        public void AlignLeftMovesEveryShapeToTheLeftmostEdge()
+        {
+            Canvas canvas = new Canvas();
+            canvas.DrawingTool = new ToolDiPoint(DrawingToolType.Rectangle);
+            Drag(canvas, new PointF(10, 10), new PointF(30, 30));
+            canvas.DrawingTool = new ToolDiPoint(DrawingToolType.Ellipse);
+            Drag(canvas, new PointF(50, 60), new PointF(90, 80));
+            List<XObject> all = new List<XObject>(canvas.WorkingFrame.XObjects);
+
+            TELVELORActions.Align.AlignLeft(all);
+
+            Assert.All(all, o => Assert.Equal(10f, o.Bounds.Left, 3));
+        }
+    }
+}
