@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Xml.Serialization;
 
 namespace ColorPickerLib
@@ -62,6 +63,14 @@ namespace ColorPickerLib
         {
             get { return b; }
             set { b = value; }
+        }
+
+        /// <summary>
+        /// The colour of the four channels.
+        /// </summary>
+        public Color ToColor()
+        {
+            return Color.FromArgb(a, r, g, b);
         }
     }
 }

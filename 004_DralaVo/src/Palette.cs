@@ -1,6 +1,7 @@
 namespace DralaVo
 {
     using System.Collections.Generic;
+    using ColorPickerLib;
     using Xml = System.Xml.Serialization;
 
     [Xml.XmlRoot("PALETTE")]

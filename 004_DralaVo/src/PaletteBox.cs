@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using ColorPickerLib;
 
 namespace DralaVo
 {
@@ -166,7 +167,7 @@ namespace DralaVo
             for (int i = 0; i < colors.Count; i++)
             {
 
-                Brush b = new SolidBrush(Color.FromArgb(colors[i].A, colors[i].R, colors[i].G, colors[i].B));
+                Brush b = new SolidBrush(Color.FromArgb(colors[i].Alpha, colors[i].Red, colors[i].Green, colors[i].Blue));
                 g.FillRectangle(b, xOffset, yOffset, palSize, palSize);
                 xOffset += 16;
 

@@ -62,7 +62,7 @@ namespace TELVELOR.Tests
             button.PerformClick();
 
             Assert.Equal(1, added);
-            Assert.Equal(1, timeline.Items.Count);
+            Assert.Single(timeline.Items);
         }
 
         [Fact]
