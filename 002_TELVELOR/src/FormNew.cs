@@ -75,9 +75,9 @@ namespace TELVELOR
         }
 
         /// <summary>
-        /// Stays None if the dialog is confirmed before any list item has been selected.
+        /// Stays Unknown if the dialog is confirmed before any list item has been selected.
         /// </summary>
-        private TELVELORDocumentType docType = TELVELORDocumentType.None;
+        private TELVELORDocumentType docType = TELVELORDocumentType.Unknown;
         /// <summary>
         /// Gets or sets the type of the document.
         /// </summary>

@@ -101,7 +101,7 @@ namespace TELVELOR
             }
             else
             {
-                canvas1.DrawingTool = new ToolAnimPath(DrawingToolType.Anim_Pointer);
+                canvas1.DrawingTool = new ToolAnimPath(DrawingToolType.AnimPath);
             }
             UnCheckTools(btnBezier);
         }
@@ -168,13 +168,13 @@ namespace TELVELOR
 
         private void btn5PointStar_Click(object sender, EventArgs e)
         {
-            canvas1.DrawingTool = new ToolDiPoint(DrawingToolType.Star5);
+            canvas1.DrawingTool = new ToolDiPoint(DrawingToolType.FivePointStar);
             UnCheckTools(btn5PointStar);
         }
 
         private void btn6PointStar_Click(object sender, EventArgs e)
         {
-            canvas1.DrawingTool = new ToolDiPoint(DrawingToolType.Star6);
+            canvas1.DrawingTool = new ToolDiPoint(DrawingToolType.SixPointStar);
             UnCheckTools(btn6PointStar);
         }
 
@@ -901,7 +901,7 @@ namespace TELVELOR
 
         private void btnMirrorVertTop_Click(object sender, EventArgs e)
         {
-            TELVELORActions.Rotate.MirrorVert(canvas1.WorkingFrame.XObjects, canvas1.SelectedObjects, TELVELORActions.MirrorDirection.Down);
+            TELVELORActions.Rotate.MirrorVert(canvas1.WorkingFrame.XObjects, canvas1.SelectedObjects, TELVELORActions.MirrorDirection.Top);
 
             canvas1.ForceRedraw = true;
             canvas1.Invalidate();
@@ -909,7 +909,7 @@ namespace TELVELOR
 
         private void btnMirrorVertBottom_Click(object sender, EventArgs e)
         {
-            TELVELORActions.Rotate.MirrorVert(canvas1.WorkingFrame.XObjects, canvas1.SelectedObjects, TELVELORActions.MirrorDirection.Up);
+            TELVELORActions.Rotate.MirrorVert(canvas1.WorkingFrame.XObjects, canvas1.SelectedObjects, TELVELORActions.MirrorDirection.Bottom);
 
             canvas1.ForceRedraw = true;
             canvas1.Invalidate();
@@ -1000,7 +1000,7 @@ namespace TELVELOR
                             // line.
                             if (colorDialog.FillColor.Colors.Length > 1)
                             {
-                                shp.FillColor.Type = ColorType.Gradient;
+                                shp.FillColor.Type = ColorType.LinearGradient;
                             }
                             else
                             {
@@ -1014,7 +1014,7 @@ namespace TELVELOR
                             shp.LineColor.SetColors(colorDialog.LineColor);
                             if (colorDialog.LineColor.Colors.Length > 1)
                             {
-                                shp.LineColor.Type = ColorType.Gradient;
+                                shp.LineColor.Type = ColorType.LinearGradient;
                             }
                             else
                             {
