@@ -242,6 +242,7 @@ namespace TELVELOR
             this.mnuOpen.Name = "mnuOpen";
             this.mnuOpen.Size = new System.Drawing.Size(124, 22);
             this.mnuOpen.Text = "&Open";
+            this.mnuOpen.Click += new System.EventHandler(this.btnOpen_Click);
             // 
             // toolStripSeparator10
             // 
@@ -253,12 +254,14 @@ namespace TELVELOR
             this.mnuSave.Name = "mnuSave";
             this.mnuSave.Size = new System.Drawing.Size(124, 22);
             this.mnuSave.Text = "&Save";
+            this.mnuSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // mnuSaveAs
             // 
             this.mnuSaveAs.Name = "mnuSaveAs";
             this.mnuSaveAs.Size = new System.Drawing.Size(124, 22);
             this.mnuSaveAs.Text = "Save &As";
+            this.mnuSaveAs.Click += new System.EventHandler(this.mnuSaveAs_Click);
             // 
             // toolStripSeparator11
             // 
@@ -318,18 +321,21 @@ namespace TELVELOR
             this.mnuCut.Name = "mnuCut";
             this.mnuCut.Size = new System.Drawing.Size(112, 22);
             this.mnuCut.Text = "Cu&t";
+            this.mnuCut.Click += new System.EventHandler(this.btnCut_Click);
             // 
             // mnuCopy
             // 
             this.mnuCopy.Name = "mnuCopy";
             this.mnuCopy.Size = new System.Drawing.Size(112, 22);
             this.mnuCopy.Text = "&Copy";
+            this.mnuCopy.Click += new System.EventHandler(this.btnCopy_Click);
             // 
             // mnuPaste
             // 
             this.mnuPaste.Name = "mnuPaste";
             this.mnuPaste.Size = new System.Drawing.Size(112, 22);
             this.mnuPaste.Text = "&Paste";
+            this.mnuPaste.Click += new System.EventHandler(this.btnPaste_Click);
             // 
             // mnuView
             // 
@@ -353,6 +359,7 @@ namespace TELVELOR
             this.mnuZoom.Name = "mnuZoom";
             this.mnuZoom.Size = new System.Drawing.Size(169, 22);
             this.mnuZoom.Text = "Zoom";
+            this.mnuZoom.Click += new System.EventHandler(this.btnZoom_ButtonClick);
             // 
             // toolStripSeparator13
             // 
@@ -377,12 +384,14 @@ namespace TELVELOR
             this.mnuColorEditor.Name = "mnuColorEditor";
             this.mnuColorEditor.Size = new System.Drawing.Size(169, 22);
             this.mnuColorEditor.Text = "Color Editor";
+            this.mnuColorEditor.Click += new System.EventHandler(this.btnColor_Click);
             // 
             // mnuTextProperties
             // 
             this.mnuTextProperties.Name = "mnuTextProperties";
             this.mnuTextProperties.Size = new System.Drawing.Size(169, 22);
             this.mnuTextProperties.Text = "Text Properties";
+            this.mnuTextProperties.Click += new System.EventHandler(this.btnTextProperties_Click);
             // 
             // mnuToolSettings
             // 
@@ -395,6 +404,7 @@ namespace TELVELOR
             this.mnuShapeNav.Name = "mnuShapeNav";
             this.mnuShapeNav.Size = new System.Drawing.Size(169, 22);
             this.mnuShapeNav.Text = "Shape Navigator";
+            this.mnuShapeNav.Click += new System.EventHandler(this.btnShapeNavigator_Click);
             // 
             // toolStripSeparator15
             // 
@@ -415,12 +425,14 @@ namespace TELVELOR
             this.mnuModeAnimation.Name = "mnuModeAnimation";
             this.mnuModeAnimation.Size = new System.Drawing.Size(132, 22);
             this.mnuModeAnimation.Text = "Animation";
+            this.mnuModeAnimation.Click += new System.EventHandler(this.mnuMode_Click);
             // 
             // mnuModeDrawing
             // 
             this.mnuModeDrawing.Name = "mnuModeDrawing";
             this.mnuModeDrawing.Size = new System.Drawing.Size(132, 22);
             this.mnuModeDrawing.Text = "Drawing";
+            this.mnuModeDrawing.Click += new System.EventHandler(this.mnuMode_Click);
             // 
             // mnuObject
             // 

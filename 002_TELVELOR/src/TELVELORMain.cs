@@ -354,11 +354,13 @@ namespace TELVELOR
                 fileMan = new FileManager();
             }
 
-            // The canvas document size is not changed here; only the zoom is refreshed.
+            // The document size is set before the zoom, so fitting to the view uses the opened
+            // resolution.
             fileMan.Open();
             LoadAnimation();
             EnableInput(true);
 
+            canvas1.Document = fileMan.Movie.Resolution;
             canvas1.SetZoom(canvas1.View);
         }
 
@@ -371,6 +373,14 @@ namespace TELVELOR
             {
                 fileMan.Save();
             }
+        }
+
+        /// <summary>
+        /// Saves current animation project under a name the user picks.
+        /// </summary>
+        private void mnuSaveAs_Click(object sender, EventArgs e)
+        {
+            fileMan.SaveAs();
         }
 
         private void EnableInput(bool enable)
@@ -626,6 +636,12 @@ namespace TELVELOR
         
         private void btnAnimationMode_Click(object sender, EventArgs e)
         {
+            EnableAnimationMode(btnAnimationMode.Checked);
+        }
+
+        private void mnuMode_Click(object sender, EventArgs e)
+        {
+            btnAnimationMode.Checked = sender == mnuModeAnimation;
             EnableAnimationMode(btnAnimationMode.Checked);
         }
 

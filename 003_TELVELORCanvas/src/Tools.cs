@@ -362,9 +362,10 @@ namespace TELVELORCanvas
     /// <summary>
     ///  Tool for drawing 1D shapes with shadebanding
     /// </summary>
-    public class ToolShadow : Tool
+    public class ToolShadow : ToolDiPoint
     {
         public ToolShadow()
+            : base(DrawingToolType.Shadow)
         {
         }
     }

@@ -163,7 +163,7 @@ namespace DralaVo
             this.gradientStrip.SelectedColor = this.paletteBox.SelectedColor;
         }
 
-        private void AnglePreview_MouseUp(object sender, MouseEventArgs e)
+        private void AnglePreview_MouseClick(object sender, MouseEventArgs e)
         {
             this.OnColorChanged();
         }
@@ -242,7 +242,7 @@ namespace DralaVo
             this.anglePreview.Name = "anglePreview";
             this.anglePreview.Size = new System.Drawing.Size(127, 61);
             this.anglePreview.TabIndex = 4;
-            this.anglePreview.MouseUp += new System.Windows.Forms.MouseEventHandler(this.AnglePreview_MouseUp);
+            this.anglePreview.MouseClick += new System.Windows.Forms.MouseEventHandler(this.AnglePreview_MouseClick);
             //
             // colorBox
             //

@@ -78,11 +78,12 @@ namespace TELVELORActions
 
         public static void UngroupAll(System.Collections.Generic.List<SelsaRo.XObject> xobjects, System.Collections.Generic.List<SelsaRo.XObject> selection)
         {
-            if (selection != null && selection.Count > 1 && xobjects != null)
+            if (selection != null && selection.Count > 0 && xobjects != null)
             {
-                foreach (var item in selection)
+                // Groups nested in groups come out one level per pass until none is left.
+                while (selection.Exists(item => item.Type == XObjectType.Group))
                 {
-
+                    UngroupSelected(xobjects, selection);
                 }
             }
         }

@@ -109,9 +109,8 @@ namespace SelsaRo
                     return GetFractionalPoint(flatPath.PathPoints[i], flatPath.PathPoints[i + 1], p);
                 }
             }
-            // Reached when pos is at or past the end of the path, returning the origin and not the
-            // last point.
-            return new PointF();
+            // Reached when pos is at or past the end of the path, which ends at its last point.
+            return flatPath.PathPoints[flatPath.PathPoints.Length - 1];
         }
         /// <summary>
         /// Returns a fractional point between p1 and p2 given a percent.

@@ -12,11 +12,14 @@ using Xunit;
 
 namespace TELVELOR.Tests
 {
-    public class MainWindowTests : IDisposable
+    /// <summary>
+    /// Opens the main window and drives it through its own items and dialogs.
+    /// </summary>
+    public abstract class WindowTestBase : IDisposable
     {
         internal readonly TELVELORMain main = new TELVELORMain();
 
-        public MainWindowTests()
+        protected WindowTestBase()
         {
             main.Show();
             Application.DoEvents();
@@ -55,12 +58,12 @@ namespace TELVELOR.Tests
         /// <summary>
         /// Runs an action on the next modal dialog of type T once it is shown.
         /// </summary>
-        internal static void OnDialog<T>(Action<T> action) where T : Form
+        internal static void OnDialog<T>(Action<T> action, Func<T, bool> match = null) where T : Form
         {
             EventHandler idle = null;
             idle = (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
                 if (dialog != null)
                 {
                     Application.Idle -= idle;
@@ -94,7 +97,10 @@ namespace TELVELOR.Tests
             });
             Click("mnuNew");
         }
+    }
 
+    public class MainWindowTests : WindowTestBase
+    {
         [Fact]
         public void MainWindowStartsDisabledAndANewProjectEnablesEditing()
         {
