@@ -192,28 +192,28 @@ namespace DralaVo
             //
             // rbFill
             //
-            this.rbFill.AutoSize = true;
             this.rbFill.Checked = true;
             this.rbFill.Location = new System.Drawing.Point(12, 10);
             this.rbFill.Name = "rbFill";
+            this.rbFill.Size = new System.Drawing.Size(50, 20);
             this.rbFill.TabIndex = 0;
             this.rbFill.Text = "Fill";
             this.rbFill.CheckedChanged += new System.EventHandler(this.Target_CheckedChanged);
             //
             // rbLine
             //
-            this.rbLine.AutoSize = true;
-            this.rbLine.Location = new System.Drawing.Point(70, 10);
+            this.rbLine.Location = new System.Drawing.Point(66, 10);
             this.rbLine.Name = "rbLine";
+            this.rbLine.Size = new System.Drawing.Size(50, 20);
             this.rbLine.TabIndex = 1;
             this.rbLine.Text = "Line";
             this.rbLine.CheckedChanged += new System.EventHandler(this.Target_CheckedChanged);
             //
             // lblLineWidth
             //
-            this.lblLineWidth.AutoSize = true;
-            this.lblLineWidth.Location = new System.Drawing.Point(140, 12);
+            this.lblLineWidth.Location = new System.Drawing.Point(130, 13);
             this.lblLineWidth.Name = "lblLineWidth";
+            this.lblLineWidth.Size = new System.Drawing.Size(64, 16);
             this.lblLineWidth.Text = "Line width";
             //
             // numLineWidth
