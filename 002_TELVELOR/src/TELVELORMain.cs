@@ -1116,9 +1116,11 @@ namespace TELVELOR
         {
             if (fileMan != null)
             {
-                // The duplicate is a deep clone appended at the end of the layer, not placed after
-                // its source frame.
+                // The duplicate is a deep clone appended at the end of the layer, as the timeline
+                // appends its copy. The arguments describe the source frame, and the copy starts
+                // where the source ends.
                 SelsaRo.Frame frm = (SelsaRo.Frame)SelsaRo.AnimIO.CloneObject(fileMan.Movie.Layers[e.LayerIndex].Frames[e.FrameIndex]);
+                frm.StartFrame = e.FrameStart + e.FrameSpan;
                 fileMan.Movie.Layers[e.LayerIndex].Frames.Add(frm);
             }
         }

@@ -236,6 +236,11 @@ namespace BririNix
 
             framesPanel.Controls.Add(hScroll);
 
+            // Layout moves the splitter too, without raising SplitterMoved, so the ruler also
+            // follows the frames panel whenever that panel moves.
+            splitMain.Panel2.LocationChanged += delegate { splitMain_SplitterMoved(this, null); };
+            splitMain_SplitterMoved(this, null);
+
             this.ResumeLayout();
         }
 

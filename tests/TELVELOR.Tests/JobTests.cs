@@ -379,7 +379,6 @@ namespace TELVELOR.Tests
             Assert.False(Field<SplitContainer>("splitMain").Panel1Collapsed);
 
             FrameItem row = Timeline.Items[0].Frame;
-            int cell = row.Width > 0 ? 12 : 12;
             DralaVoTests.Mouse(row, "OnMouseDown", 5 * 12 + 3, 5);
             DralaVoTests.Mouse(row, "OnMouseDoubleClick", 5 * 12 + 3, 5, 2);
             Assert.Equal(2, Movie.Layers[0].Frames.Count);
@@ -391,9 +390,9 @@ namespace TELVELOR.Tests
 
             DralaVoTests.Mouse(row, "OnMouseDown", 3, 5);
             DralaVoTests.Mouse(row, "OnMouseUp", 3, 5);
-            Timeline.Controls.Find("mnuDuplicate", true);
             TimelineMenu("mnuDuplicate");
             Assert.Equal(3, Movie.Layers[0].Frames.Count);
+            Assert.Equal(1, Movie.Layers[0].Frames[2].StartFrame);
             Assert.Single(Movie.Layers[0].Frames[2].XObjects);
             Assert.NotSame(Movie.Layers[0].Frames[0].XObjects[0], Movie.Layers[0].Frames[2].XObjects[0]);
 
@@ -403,7 +402,7 @@ namespace TELVELOR.Tests
             Assert.Same(Movie.Layers[0].Frames[1], Canvas.WorkingFrame);
 
             Control ruler = DralaVoTests.Find<Control>(Timeline, "timeRuler");
-            DralaVoTests.Mouse(ruler, "OnMouseClick", 3 + (int)typeof(TimeRuler).GetProperty("XOffset").GetValue(ruler), 5);
+            DralaVoTests.Mouse(ruler, "OnMouseClick", row.PointToScreen(Point.Empty).X - ruler.PointToScreen(Point.Empty).X + 3, 5);
             Assert.NotNull(Canvas.OnionSkin);
             Assert.NotEqual(0, Canvas.OnionSkin.GetPixel((int)(100 * Canvas.Zoom), (int)(100 * Canvas.Zoom)).A);
 
