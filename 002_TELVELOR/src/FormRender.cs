@@ -45,7 +45,6 @@ namespace TELVELOR
         public bool KeepLayers
         {
             get { return chkKeepLayers.Checked; }
-            set { chkKeepLayers.Checked = value; }
         }
 
         #region Handlers

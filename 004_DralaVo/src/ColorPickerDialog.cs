@@ -14,7 +14,7 @@ namespace DralaVo
     {
         private ColorBlend fillColor;
         private ColorBlend lineColor;
-        private LineOptions lineSettings = new LineOptions();
+        private readonly LineOptions lineSettings = new LineOptions();
         /// <summary>
         /// Set while the controls are loaded from the properties, so they raise no ColorChanged.
         /// </summary>
@@ -68,10 +68,6 @@ namespace DralaVo
             {
                 return this.lineSettings;
             }
-            set
-            {
-                this.lineSettings = value;
-            }
         }
 
         /// <summary>
@@ -82,10 +78,6 @@ namespace DralaVo
             get
             {
                 return this.anglePreview.Angle;
-            }
-            set
-            {
-                this.anglePreview.Angle = value;
             }
         }
 
