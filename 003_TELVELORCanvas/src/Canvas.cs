@@ -300,6 +300,14 @@ namespace TELVELORCanvas
 
         #region Event Handlers
 
+        /// <summary>
+        /// Typed characters belong to the tool (OnKeyPress), not to the menus' mnemonics.
+        /// </summary>
+        protected override bool IsInputChar(char charCode)
+        {
+            return true;
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             switch (e.KeyChar)

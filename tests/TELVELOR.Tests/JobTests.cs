@@ -131,15 +131,20 @@ namespace TELVELOR.Tests
         {
             Click("btnText");
             Drag(new PointF(20, 20), new PointF(120, 60));
-            foreach (char c in "Hi")
+            // A typed key is offered to the form's mnemonics first (WM_CHAR), then reaches OnKeyPress.
+            foreach (char c in "Hi there")
             {
-                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(Canvas, new object[] { new KeyPressEventArgs(c) });
+                Message m = Message.Create(Canvas.Handle, 0x102, (IntPtr)c, IntPtr.Zero);
+                if (Canvas.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+                {
+                    typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(Canvas, new object[] { new KeyPressEventArgs(c) });
+                }
             }
             Press(new PointF(300, 250));
 
             ShapeText text = Assert.IsType<ShapeText>(Assert.Single(Objects));
-            Assert.Equal("hi", text.Text);
+            Assert.Equal("hi there", text.Text);
         }
 
         [Fact]
