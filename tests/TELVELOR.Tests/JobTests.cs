@@ -217,16 +217,18 @@ namespace TELVELOR.Tests
         public void CutCopyAndPasteSelectedShapes()
         {
             XObject rect = Draw("btnRectangle", 10, 10, 50, 50);
-            Click("mnuCopy");
+            Click("propertiesToolStripMenuItem");
+            Assert.True(Field<ColorPickerDialog>("colorDialog").Visible);
+            Click("copyToolStripMenuItem");
             Click("mnuPaste");
             Assert.Equal(2, Objects.Count);
             Assert.NotSame(rect, Objects[1]);
             Assert.Equal(rect.Bounds, Objects[1].Bounds);
 
-            Click("btnCut");
+            Click("cutToolStripMenuItem");
             Assert.Single(Objects);
             Assert.DoesNotContain(rect, Objects);
-            Click("btnPaste");
+            Click("pasteToolStripMenuItem");
             Assert.Equal(2, Objects.Count);
         }
 
