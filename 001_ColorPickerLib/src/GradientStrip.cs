@@ -128,6 +128,7 @@ namespace ColorPickerLib
 
             //Fill the draw area with the gradient created in the brush.
             g.FillRectangle(brush, gradientPreview);
+            brush.Dispose();
 
         }
 
@@ -152,8 +153,8 @@ namespace ColorPickerLib
 
             for (int p = 0; p < markers.Count; p++)
             {
-                // Uses the marker's centre, since Location.X is its left edge.
-                positions[p] = ((markers[p].Location.Left + markers[p].Location.Right) / 2) / gradientPreview.Width;
+                // Uses the marker's centre, since Location.X is its left edge, as a fraction of the band.
+                positions[p] = ((markers[p].Location.Left + markers[p].Location.Right) / 2 - gradientPreview.Left) / (float)gradientPreview.Width;
             }
 
             // The initializer replaces the arrays the constructor allocated.
@@ -172,8 +173,8 @@ namespace ColorPickerLib
             for (int m = 0; m < markers.Count; m++)
             {
                 // Fill first, then outline, so the outline stays visible.
-                g.FillRectangle(new SolidBrush(markers[m].FillColor),
-                    markers[m].Location);
+                using (SolidBrush fill = new SolidBrush(markers[m].FillColor))
+                    g.FillRectangle(fill, markers[m].Location);
 
 
                 //If the curent marker is 'selected' by the user
@@ -183,11 +184,13 @@ namespace ColorPickerLib
                     // The selected marker gets a thicker 2 px blue outline.
                     Pen blue = new Pen(Color.Blue, 2);
                     g.DrawRectangle(blue, markers[m].Location);
+                    blue.Dispose();
                 }
                 else
                 {
                     Pen black = new Pen(Color.Black, 1);
                     g.DrawRectangle(black, markers[m].Location);
+                    black.Dispose();
                 }
 
 

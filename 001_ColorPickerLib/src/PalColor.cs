@@ -10,7 +10,13 @@ namespace ColorPickerLib
     /// </summary>
     public class PalColor
     {
-        
+        /// <summary>
+        /// XmlSerializer needs this public parameterless constructor.
+        /// </summary>
+        public PalColor()
+        {
+        }
+
         public PalColor(int a, int r, int g, int b)
         {
             this.a = a;

@@ -70,6 +70,7 @@ namespace ColorPickerLib
             {
                 Brush brush = new SolidBrush(Color.FromArgb(colors[c].Alpha, colors[c].Red, colors[c].Green, colors[c].Blue));
                 g.FillRectangle(brush, x, y, palSize, palSize);
+                brush.Dispose();
                 x += 16;
 
                 // Wraps once the next start reaches the bitmap width.
@@ -79,6 +80,7 @@ namespace ColorPickerLib
                     x = 0;
                 }
             }
+            g.Dispose();
         }
 
         private void PaletteBox_Click(object sender, EventArgs e)

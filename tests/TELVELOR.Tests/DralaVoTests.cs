@@ -1,9 +1,11 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using DralaVo;
 using Xunit;
 
@@ -116,6 +118,42 @@ namespace TELVELOR.Tests
                 Assert.Equal(new[] { Color.Blue.ToArgb() }, seen.Colors.Select(c => c.ToArgb()));
                 Assert.Equal(Color.Black, dialog.LineColor.Colors.Single());
             }
+        }
+
+        [Fact]
+        public void DraggingAMiddleGradientMarkerMovesItsColourAlongTheBand()
+        {
+            using (Form form = new Form())
+            {
+                ColorPickerLib.GradientStrip strip = new ColorPickerLib.GradientStrip();
+                form.Controls.Add(strip);
+                form.Show();
+
+                // The band runs from x = 5 to 347; markers sit below it. The new marker is black.
+                Mouse(strip, "OnMouseDoubleClick", 100, 20, 2);
+                Mouse(strip, "OnMouseDown", 102, 20);
+                Mouse(strip, "OnMouseMove", 171, 20);
+                Mouse(strip, "OnMouseUp", 171, 20);
+
+                Bitmap shown = new Bitmap(strip.Width, strip.Height);
+                strip.DrawToBitmap(shown, new Rectangle(Point.Empty, strip.Size));
+                // Centred at the middle of the band, the marker leaves a quarter of the way grey.
+                Assert.InRange(shown.GetPixel(5 + 342 / 4, 5).R, 100, 160);
+            }
+        }
+
+        [Fact]
+        public void PaletteIsWrittenAndReadAsXml()
+        {
+            DralaVo.Palette palette = new DralaVo.Palette();
+            palette.Colors.Add(new ColorPickerLib.PalColor(255, 10, 20, 30));
+            XmlSerializer serializer = new XmlSerializer(typeof(DralaVo.Palette));
+            StringWriter written = new StringWriter();
+            serializer.Serialize(written, palette);
+
+            DralaVo.Palette read = (DralaVo.Palette)serializer.Deserialize(new StringReader(written.ToString()));
+
+            Assert.Equal(Color.FromArgb(255, 10, 20, 30), Assert.Single(read.Colors).ToColor());
         }
     }
 }
