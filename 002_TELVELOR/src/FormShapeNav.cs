@@ -78,10 +78,11 @@ namespace TELVELOR
         /// <param name="obj">The object to use for the current node.</param>
         private void CreateNodes(TreeNodeCollection nodes, XObject obj)
         {
-            // Each node carries only the object's name. Recursion goes as deep as the groups are
-            // nested.
+            // Each node carries the object's name and the object itself. Recursion goes as deep as
+            // the groups are nested.
             TreeNode newnode = new TreeNode();
             newnode.Text = obj.Name;
+            newnode.Tag = obj;
             nodes.Add(newnode);
 
             // Only objects whose Type is Group are cast and descended into, so Type must agree
@@ -100,9 +101,11 @@ namespace TELVELOR
         /// </summary>
         private void OnSelectionChange()
         {
-            // These args keep their defaults: ObjectName is empty, AffectedObject is null and
-            // Index is 0.
+            // The args name the selected node's object and its index among its siblings.
             ShapeNavEventArgs e = new ShapeNavEventArgs();
+            e.ObjectName = treeObjects.SelectedNode.Text;
+            e.AffectedObject = (XObject)treeObjects.SelectedNode.Tag;
+            e.Index = treeObjects.SelectedNode.Index;
 
             if (SelectionChanged != null)
                 SelectionChanged(this, e);

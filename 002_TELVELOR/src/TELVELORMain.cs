@@ -1349,7 +1349,7 @@ namespace TELVELOR
             if (answer == DialogResult.OK)
             {
                 Renderer renderer = new Renderer();
-                renderer.RenderPNG(fileMan.Movie, frmRender.Resolution, frmRender.OutputDirectory, frmRender.KeepLayers);
+                renderer.RenderPNG(fileMan.Movie, frmRender.Resolution, frmRender.OutputDirectory, frmRender.KeepLayers, frmRender.StartFrame, frmRender.EndFrame);
             }
         }
 

@@ -29,19 +29,21 @@ namespace SelsaRo
 			RenderFrame(g, mov.Layers[0].Frames[0], res, mov.Resolution, 0, false);
 			return bmp;
 		}
-		public void RenderPNG(Animation mov, Size res, string outputDir, bool keepLayers)
+		/// <summary>
+		/// Writes the frames startFrame to endFrame, counted from 1, as F_(frame - 1).png.
+		/// </summary>
+		public void RenderPNG(Animation mov, Size res, string outputDir, bool keepLayers, int startFrame, int endFrame)
 		{
 			if (mov != null && res.Width > 0 && res.Height > 0 && Directory.Exists(outputDir))
 			{
 				// Every layer gets the same number of PNGs, even where it has no frame covering a
 				// given render frame.
-				int frameCount = mov.GetTotalFrames();
 				for (int l = 0; l < mov.Layers.Count; l++) // for each layer
 				{
 					Layer layer = mov.Layers[l];
 					string dir = Path.Combine(outputDir, "Layer_" + l);
 					if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
-					for (int r = 0; r < frameCount; r++) // for each frame to be rendered
+					for (int r = startFrame - 1; r < endFrame; r++) // for each frame to be rendered
 					{
 						Bitmap bmp = new Bitmap(res.Width, res.Height);
 						Graphics g = Graphics.FromImage(bmp);

@@ -273,7 +273,13 @@ namespace TELVELOR.Tests
 
             Click("mnuShapeNav");
             FormShapeNav nav = Application.OpenForms.OfType<FormShapeNav>().Single();
-            Assert.Equal(2, DralaVoTests.Find<TreeView>(nav, "treeObjects").Nodes.Count);
+            TreeView tree = DralaVoTests.Find<TreeView>(nav, "treeObjects");
+            Assert.Equal(2, tree.Nodes.Count);
+            ShapeNavEventArgs selected = null;
+            nav.SelectionChanged += (s, e) => selected = (ShapeNavEventArgs)e;
+            tree.SelectedNode = tree.Nodes[1];
+            Assert.Same(Objects[1], selected.AffectedObject);
+            Assert.Equal(1, selected.Index);
             nav.Close();
         }
 
@@ -460,12 +466,13 @@ namespace TELVELOR.Tests
             Assert.Equal(DrawingMode.Drawing, Canvas.Mode);
         }
 
-        string Render()
+        string Render(int startFrame = 1)
         {
             string dir = TempDir();
             OnDialog<FormRender>(dialog =>
             {
                 dialog.OutputDirectory = dir;
+                dialog.StartFrame = startFrame;
                 Press(dialog, "btnOK");
             });
             Click("mnuRender");
@@ -488,6 +495,9 @@ namespace TELVELOR.Tests
                 Assert.Equal(new Size(400, 300), png.Size);
                 Assert.NotEqual(0, png.GetPixel(30, 30).A);
             }
+
+            dir = Render(2);
+            Assert.Equal(new[] { "F_1.png", "F_2.png" }, Directory.GetFiles(Path.Combine(dir, "Layer_0")).Select(Path.GetFileName).OrderBy(n => n));
         }
     }
 }
