@@ -42,6 +42,7 @@ namespace TELVELORCanvas
         public Canvas()
         {
             InitializeComponent();
+            this.SetDrawingTool(this.currTool, false);
         }
         #endregion
 
@@ -59,6 +60,7 @@ namespace TELVELORCanvas
                 this.currFrame = value;
                 this.ForceRedraw = true;
                 this.SelectedObjects.Clear();
+                this.OnSelectionChanged();
                 // The selection list is shared by reference with every tool. The canvas and the
                 // active tool always operate on the same list.
                 this.SetDrawingTool(new ToolPointer(), false);
@@ -149,8 +151,8 @@ namespace TELVELORCanvas
                 tool.SelectedObjects = this.selObjects;
                 tool.XObjects = this.currFrame.XObjects;
                 // The surface is null until the first resize with a non-zero size calls
-                // CreateSurface. A tool set before that receives null, and WorkingFrame and tool
-                // switches hand later tools the current surface.
+                // CreateSurface. A tool set before that receives null until CreateSurface hands
+                // the current tool the new surface.
                 tool.ParentSurface = this.surface;
                 tool.DefaultFill = this.defaultFill;
                 tool.DefaultLine = this.defaultLine;
@@ -270,6 +272,7 @@ namespace TELVELORCanvas
             }
 
             this.OnSelectionChanged();
+            this.OnDocumentModified();
 
             this.ForceRedraw = true;
             this.Invalidate();
@@ -289,8 +292,11 @@ namespace TELVELORCanvas
         /// </summary>
         private void CreateSurface()
         {
+            if (this.surface != null) this.surface.Dispose();
+            this.memImage.Dispose();
             this.memImage = new Bitmap(this.View.Width, this.View.Height);
             this.surface = Graphics.FromImage(this.memImage);
+            this.currTool.ParentSurface = this.surface;
             this.surface.CompositingQuality = CompositingQuality.HighQuality;
             this.surface.SmoothingMode = SmoothingMode.AntiAlias;
             this.surface.Clear(Color.Transparent);
@@ -342,6 +348,7 @@ namespace TELVELORCanvas
                     break;
                 case Keys.Back:
                     this.currTool.OnKeyDown(' ', Keys.Back, false);
+                    this.Invalidate(this.GetAffectedRect());
                     break;
             }
 
@@ -415,10 +422,8 @@ namespace TELVELORCanvas
 
                 if (rect.Height >0 && rect.Width > 0)
                 {
-                    // The extra 10 pixels are added only to width and height, so the margin covers
-                    // anti-aliasing spill on the right and bottom edges only.
-                    rect.Height += 10;
-                    rect.Width += 10;
+                    // The extra 10 pixels on every side cover anti-aliasing spill.
+                    rect.Inflate(10, 10);
                 }
                 
                 return rect;
@@ -510,8 +515,8 @@ namespace TELVELORCanvas
             // surface is rebuilt only for a real size.
             if (this.Width > 0 && this.Height > 0)
             {
-                // Each resize creates a new bitmap and Graphics without disposing the old ones.
-                // The current tool keeps the old ParentSurface until the next tool switch.
+                // Each resize replaces the bitmap and Graphics and hands the new surface to the
+                // current tool.
                 this.CreateSurface();
                 this.Invalidate();
                 this.Redraw();
@@ -764,6 +769,12 @@ namespace TELVELORCanvas
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                this.memImage.Dispose();
+                if (this.surface != null) this.surface.Dispose();
+                this.clearMatrix.Dispose();
             }
             base.Dispose(disposing);
         }

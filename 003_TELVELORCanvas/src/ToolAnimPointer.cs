@@ -14,6 +14,8 @@ namespace TELVELORCanvas
     /// </summary>
     public class ToolAnimPointer : Tool
     {
+        private SizeDirection direction = SizeDirection.None;
+
         public ToolAnimPointer()
         {
             toolType = DrawingToolType.AnimPointer;
@@ -115,6 +117,7 @@ namespace TELVELORCanvas
             {
                 // Hit test selectors
                 selIndex = HitTestSelectors(location);
+                direction = (SizeDirection)selIndex;
                 if (selIndex >= 0)
                 {
                     if (selMode == ToolSelectorMode.Rotate)
@@ -187,10 +190,9 @@ namespace TELVELORCanvas
                     PointF sDist = new PointF(location.X - prevPoint.X, location.Y - prevPoint.Y);
                     for (int i = 0; i < selObjects.Count; i++)
                     {
-                        // Every handle drag resizes towards East, whichever handle was
-                        // grabbed.
+                        // Each drag resizes towards the handle grabbed on MouseDown.
                         selObjects[i].Resize(
-                            SizeDirection.East, sDist);
+                            direction, sDist);
                     }
                     break;
                 // Rotating only updates the cursor. Nothing is rotated, and it returns before

@@ -47,10 +47,11 @@ namespace TELVELORCanvas
                     return;
                 }
             }
-            else
+            else if (clicks == 1)
             {
                 // Commits the current copy before making the next one, so each click leaves one
-                // placed clone.
+                // placed clone. The second press of a double click, which ends the tool, commits
+                // none.
                 this.OnShapeComplete(true);
 
                 this.currentShape = (Shape)AnimIO.CloneObject(this.cloneObj);

@@ -450,7 +450,13 @@ namespace TELVELORCanvas
                 {
                     hasShift = true;
                 }
-                if (hasShift)
+                // The canvas sends Backspace as Keys.Back; it erases the last character.
+                if (modifiers == Keys.Back)
+                {
+                    if (!string.IsNullOrEmpty(currentShape.Text))
+                        currentShape.Text = currentShape.Text.Substring(0, currentShape.Text.Length - 1);
+                }
+                else if (hasShift)
                 {
                     currentShape.Text += keyChar.ToString().ToUpper();
                 }

@@ -187,11 +187,10 @@ namespace TELVELORCanvas
         /// <param name="screenRect"></param>
         public void SetZoom(Rectangle zoomRect, Rectangle screenRect)
         {
-            // The extra 100 document units leave a margin around the page when fitting. For a
-            // 400x300 page on a 500x400 screen, the ratios are 500/500 = 1.0 and 400/400 = 1.0, so
-            // the zoom is 1.0.
-            float widthRatio = (float)screenRect.Width / ((float)this.doc.Width + 100.0f);
-            float heightRatio = (float)screenRect.Height / ((float)this.doc.Height + 100.0f);
+            // The region fills the screen. For a 100x100 region on a 400x300 screen, the ratios
+            // are 4.0 and 3.0, so the zoom is 3.0.
+            float widthRatio = (float)screenRect.Width / (float)zoomRect.Width;
+            float heightRatio = (float)screenRect.Height / (float)zoomRect.Height;
 
             this.SetZoom(Math.Min(widthRatio, heightRatio));
         }
@@ -215,11 +214,12 @@ namespace TELVELORCanvas
         /// <returns></returns>
         public Rectangle TranslateIn(Rectangle rect)
         {
-            // Only the location is mapped. Width and height stay in their original units and are
-            // not scaled by zoom.
+            // The location is mapped and the size divided by the zoom.
             Point point = this.Translate(rect.Location, this.inMatrix);
             rect.X = point.X;
             rect.Y = point.Y;
+            rect.Width = (int)(rect.Width / this.zoom);
+            rect.Height = (int)(rect.Height / this.zoom);
 
             return rect;
         }
@@ -234,6 +234,8 @@ namespace TELVELORCanvas
             PointF point = this.Translate(rect.Location, this.inMatrix);
             rect.X = point.X;
             rect.Y = point.Y;
+            rect.Width /= this.zoom;
+            rect.Height /= this.zoom;
 
             return rect;
         }
@@ -268,6 +270,8 @@ namespace TELVELORCanvas
             Point point = this.Translate(rect.Location, this.outMatrix);
             rect.X = point.X;
             rect.Y = point.Y;
+            rect.Width = (int)(rect.Width * this.zoom);
+            rect.Height = (int)(rect.Height * this.zoom);
 
             return rect;
         }
@@ -282,6 +286,8 @@ namespace TELVELORCanvas
             PointF point = this.Translate(rect.Location, this.outMatrix);
             rect.X = point.X;
             rect.Y = point.Y;
+            rect.Width *= this.zoom;
+            rect.Height *= this.zoom;
 
             return rect;
         }
@@ -425,7 +431,7 @@ namespace TELVELORCanvas
         {
             // View and document mid points
 
-            Point viewCenter = this.GetCenterPoint(this.Bounds);
+            Point viewCenter = this.GetCenterPoint(this.ClientRectangle);
             // The page is placed so its scaled centre meets the view centre. Scrolling right, a
             // positive value, moves the page left.
             RectangleF docRect = new RectangleF(this.doc.X, this.doc.Y, this.doc.Width, this.doc.Height);
@@ -461,6 +467,7 @@ namespace TELVELORCanvas
             this.inMatrix.Scale(this.zoom, this.zoom, MatrixOrder.Prepend);
             this.inMatrix.Invert();
 
+            this.outMatrix.Dispose();
             this.outMatrix = this.inMatrix.Clone();
             this.outMatrix.Invert();
         }
@@ -474,7 +481,7 @@ namespace TELVELORCanvas
         {
             Point p = new Point();
             // Averages X with Width rather than taking X plus half of Width. This equals the
-            // centre only when X is 0, which holds for doc, whose X and Y never change from 0.
+            // centre only when X is 0, which holds for doc and for the client rectangle.
             p.X = (rect.X + rect.Width) / 2;
             p.Y = (rect.Y + rect.Height) / 2;
 
@@ -516,12 +523,13 @@ namespace TELVELORCanvas
             RectangleF outLine = new RectangleF(this.doc.X - penSize, this.doc.Y - penSize, 
                 this.doc.Width + penSize, this.doc.Height + penSize);
 
-            // The brush and pen are created on each paint and are not disposed here.
-            e.Graphics.FillRectangle(new SolidBrush(Color.White),
-                outLine.X, outLine.Y, outLine.Width, outLine.Height);
+            using (SolidBrush page = new SolidBrush(Color.White))
+                e.Graphics.FillRectangle(page,
+                    outLine.X, outLine.Y, outLine.Width, outLine.Height);
             
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(100, Color.Black), penSize),
-                outLine.X, outLine.Y, outLine.Width, outLine.Height);
+            using (Pen border = new Pen(Color.FromArgb(100, Color.Black), penSize))
+                e.Graphics.DrawRectangle(border,
+                    outLine.X, outLine.Y, outLine.Width, outLine.Height);
             
             base.OnPaint(e);
         }
@@ -559,6 +567,7 @@ namespace TELVELORCanvas
             // Both bars are placed inside the control's own area and rely on their 17-pixel
             // thickness. The horizontal bar is shortened by the vertical bar's width so they do
             // not overlap in the corner.
+            base.OnResize(e);
             this.SuspendLayout();
 
             ///

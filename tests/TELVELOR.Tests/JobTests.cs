@@ -141,10 +141,16 @@ namespace TELVELOR.Tests
                         .Invoke(Canvas, new object[] { new KeyPressEventArgs(c) });
                 }
             }
+            // Backspace is a dialog key: it erases a character and repaints.
+            int repaints = 0;
+            Canvas.Invalidated += (s, e) => repaints++;
+            Message back = Message.Create(Canvas.Handle, 0x100, (IntPtr)Keys.Back, IntPtr.Zero);
+            Canvas.PreProcessControlMessage(ref back);
+            Assert.NotEqual(0, repaints);
             Press(new PointF(300, 250));
 
             ShapeText text = Assert.IsType<ShapeText>(Assert.Single(Objects));
-            Assert.Equal("hi there", text.Text);
+            Assert.Equal("hi ther", text.Text);
         }
 
         [Fact]
@@ -155,6 +161,7 @@ namespace TELVELOR.Tests
             Press(new PointF(30, 30));
             Move(new PointF(130, 30));
             Press(new PointF(130, 30));
+            Press(new PointF(130, 30), 2);
             Canvas.DrawingTool.MouseDoubleClick(new PointF(130, 30), MouseButtons.Left, 2);
             Assert.Equal(2, Objects.Count);
             Assert.Equal(new RectangleF(110, 10, 40, 40), Objects[1].Bounds);
@@ -193,6 +200,21 @@ namespace TELVELOR.Tests
             Assert.Equal(50f, rotated.CenterPoint.X, 2);
             Assert.Equal(60f, rotated.CenterPoint.Y, 2);
             Assert.True(rotated.Bounds.Width > 70);
+        }
+
+        [Fact]
+        public void AnimationPointerResizesFromTheGrabbedHandle()
+        {
+            XObject box = Draw("btnRectangle", 10, 10, 50, 50);
+            Click("mnuModeAnimation");
+            Click("btnPointer");
+            Assert.IsType<ToolAnimPointer>(Canvas.DrawingTool);
+
+            // Each press on the selected shape switches its handles: rotate, then size.
+            Press(new PointF(10, 30)); Release(new PointF(10, 30));
+            Drag(new PointF(10, 30), new PointF(0, 30));
+
+            Assert.Equal(new RectangleF(0, 10, 50, 40), box.Bounds);
         }
 
         [Fact]

@@ -23,13 +23,64 @@ namespace TELVELOR.Tests
         public void RectangleDrawnOnCanvasIsAddedToTheWorkingFrame()
         {
             Canvas canvas = new Canvas();
+            int modified = 0;
+            canvas.DocumentModified += (s, e) => modified++;
             canvas.DrawingTool = new ToolDiPoint(DrawingToolType.Rectangle);
             Drag(canvas, new PointF(10, 10), new PointF(60, 40));
 
+            Assert.Equal(1, modified);
             ShapeRectangle rect = Assert.IsType<ShapeRectangle>(Assert.Single(canvas.WorkingFrame.XObjects));
             Assert.Same(rect, Assert.Single(canvas.SelectedObjects));
             Assert.Equal(new RectangleF(10, 10, 50, 30), rect.Bounds);
             Assert.Equal(DrawingToolType.Pointer, canvas.DrawingTool.ToolType);
+        }
+
+        [Fact]
+        public void FirstPointerSelectsAfterAResizeAndANewFrameClearsTheSelection()
+        {
+            Canvas canvas = new Canvas();
+            int selections = 0;
+            canvas.SelectionChanged += (s, e) => selections++;
+            ShapeRectangle rect = new ShapeRectangle();
+            rect.AppendPoint(new PointF(10, 10), true);
+            rect.AppendPoint(new PointF(40, 40), true);
+            canvas.WorkingFrame.XObjects.Add(rect);
+            canvas.Size = new Size(300, 200);
+
+            canvas.DrawingTool.MouseDown(new PointF(20, 20), MouseButtons.Left, 1);
+            canvas.DrawingTool.MouseUp(new PointF(20, 20), MouseButtons.Left, 1);
+            Assert.Same(rect, Assert.Single(canvas.SelectedObjects));
+
+            selections = 0;
+            canvas.WorkingFrame = new SelsaRo.Frame();
+            Assert.Empty(canvas.SelectedObjects);
+            Assert.Equal(1, selections);
+        }
+
+        static Canvas PlacedCanvas(Point location)
+        {
+            Canvas canvas = new Canvas { Location = location, Size = new Size(500, 400) };
+            canvas.Document = new Size(400, 300);
+            canvas.SetZoom(2f);
+            return canvas;
+        }
+
+        [Fact]
+        public void ViewportCentresThePageScalesItsBoundsAndZoomsToARegion()
+        {
+            int resized = 0;
+            Canvas canvas = new Canvas();
+            canvas.Resize += (s, e) => resized++;
+            canvas.Size = new Size(500, 400);
+            Assert.Equal(1, resized);
+
+            // The page is centred in the control wherever the control sits in its parent.
+            RectangleF bounds = PlacedCanvas(new Point(100, 50)).DocumentBounds;
+            Assert.Equal(PlacedCanvas(Point.Empty).DocumentBounds, bounds);
+            Assert.Equal(new SizeF(800, 600), bounds.Size);
+
+            canvas.SetZoom(new Rectangle(0, 0, 100, 100), new Rectangle(0, 0, 400, 300));
+            Assert.Equal(3f, canvas.Zoom);
         }
 
         [Fact]
