@@ -91,6 +91,7 @@ namespace DralaVo
 
             this.DrawGradient();
             this.Invalidate();
+            base.OnMouseDown(e);
         }
 
         /// <summary>
@@ -106,6 +107,8 @@ namespace DralaVo
                 this.DrawGradient();
                 this.Invalidate();
             }
+
+            base.OnMouseMove(e);
         }
 
         /// <summary>
@@ -119,6 +122,7 @@ namespace DralaVo
 
             this.DrawGradient();
             this.Invalidate();
+            base.OnMouseUp(e);
         }
 
         /// <summary>
@@ -188,7 +192,8 @@ namespace DralaVo
                 g.Clear(Color.Transparent);
 
                 // Checkerboard under the gradient so transparent gradient colours show through.
-                g.FillRectangle(new HatchBrush(HatchStyle.LargeCheckerBoard, Color.LightGray, Color.DarkGray), 0, 0, this.memBmp.Width, this.memBmp.Height);
+                using (HatchBrush checker = new HatchBrush(HatchStyle.LargeCheckerBoard, Color.LightGray, Color.DarkGray))
+                    g.FillRectangle(checker, 0, 0, this.memBmp.Width, this.memBmp.Height);
 
                 // Both end colours are transparent; a gradient with fewer than two colours leaves
                 // the brush clear, so only the checkerboard shows. The angle is in degrees,
@@ -201,6 +206,8 @@ namespace DralaVo
                 }
 
                 g.FillRectangle(b, new Rectangle(0, 0, this.memBmp.Width, this.memBmp.Height));
+                b.Dispose();
+                g.Dispose();
             }
         }
 
@@ -235,6 +242,8 @@ namespace DralaVo
             // visible on light and dark colours alike.
             g.DrawLine(p, center, anglePoint);
             g.DrawLine(wp, center, anglePoint);
+            p.Dispose();
+            wp.Dispose();
         }
 
         /// <summary>

@@ -248,7 +248,7 @@ namespace DralaVo
             this.colorRange.Name = "colorRange";
             this.colorRange.Size = new System.Drawing.Size(96, 20);
             this.colorRange.TabIndex = 11;
-            this.colorRange.Type = DralaVo.ColorRangeType.R;
+            this.colorRange.Type = DralaVo.ColorRangeType.A;
             this.colorRange.Value = 255;
             this.colorRange.ColorChanged += new System.EventHandler(this.GradientRange_ColorChanged);
             //

@@ -165,7 +165,8 @@ namespace DralaVo
         private void CheckStyles()
         {
             // Each flag is tested on its own because FontStyle is a bit field; Bold | Underline
-            // checks two buttons.
+            // checks two buttons. A flag that is not set leaves its button unchecked.
+            this.btnBold.Checked = this.btnItalic.Checked = this.btnUnderline.Checked = false;
             if ((this.style & FontStyle.Bold) == FontStyle.Bold)
             {
                 this.btnBold.Checked = true;
@@ -312,7 +313,18 @@ namespace DralaVo
             Graphics g = Graphics.FromImage(this.preview);
             g.Clear(Color.White);
 
-            Font font = new Font(this.fontName, this.fontSize, this.style);
+            // A family without the chosen style leaves the preview blank.
+            Font font;
+            try
+            {
+                font = new Font(this.fontName, this.fontSize, this.style);
+            }
+            catch (ArgumentException)
+            {
+                g.Dispose();
+                return;
+            }
+
             SizeF s = g.MeasureString(this.rtextText.Text, font);
 
             // Centres the text and clamps at 0. A 420 by 98 panel with text 100 by 20 gives x =
@@ -320,12 +332,14 @@ namespace DralaVo
             int x = System.Math.Max((this.pnlPreview.Width / 2) - ((int)s.Width / 2), 0);
             int y = System.Math.Max((this.pnlPreview.Height / 2) - ((int)s.Height / 2), 0);
 
-            g.DrawString(
+            using (SolidBrush ink = new SolidBrush(Color.Black))
+                g.DrawString(
                     this.rtextText.Text,
                     font,
-                    new SolidBrush(Color.Black),
+                    ink,
                     new PointF(x, y));
 
+            font.Dispose();
             g.Dispose();
         }
 
@@ -346,7 +360,8 @@ namespace DralaVo
             }
 
             // Sized to the panel so the centring in GeneratePreview matches what is shown.
-            this.preview = new Bitmap(this.pnlPreview.Width, this.pnlPreview.Height);
+            // A panel shrunk to nothing, as in a minimised window, keeps a 1 by 1 bitmap.
+            this.preview = new Bitmap(Math.Max(this.pnlPreview.Width, 1), Math.Max(this.pnlPreview.Height, 1));
             this.GeneratePreview();
             // Assigned after drawing so the panel's first paint already has the text.
             this.pnlPreview.BackgroundImage = this.preview;

@@ -104,15 +104,15 @@ namespace DralaVo
         }
 
         /// <summary>
-        /// Appends a white start stop and does not clear the list, so markers set before Load are
-        /// kept alongside it.
+        /// Gives an empty strip a white start stop. Markers set before Load are kept as they are.
         /// </summary>
         private void GradientStrip_Load(object sender, EventArgs e)
         {
             GradientMarker gm = new GradientMarker(preview.Left - GradientStrip.markerSize / 2, preview.Bottom + 2);
             gm.FillColor = System.Drawing.Color.White;
             gm.Position = 0.0f;
-            markers.Add(gm);
+            if (markers.Count == 0)
+                markers.Add(gm);
             selectedMarker = 0;
 
         }
@@ -141,7 +141,8 @@ namespace DralaVo
             Point[] points = new Point[] { new Point(preview.Left, Math.Abs(preview.Bottom/2)), new Point(preview.Right, Math.Abs(preview.Bottom/2)) };
 
              // The checkerboard goes down first so that translucent stop colors show it through.
-             g.FillRectangle(new HatchBrush(HatchStyle.LargeCheckerBoard, Color.LightGray, Color.DarkGray), preview);
+             using (HatchBrush checker = new HatchBrush(HatchStyle.LargeCheckerBoard, Color.LightGray, Color.DarkGray))
+                 g.FillRectangle(checker, preview);
             // InterpolationColors needs at least two colors, so a single marker is painted as a
             // solid fill instead.
             if (markers.Count > 1)
@@ -151,11 +152,13 @@ namespace DralaVo
                 LinearGradientBrush gb = new LinearGradientBrush(points[0], points[1], Color.Transparent, Color.Transparent);
                 gb.InterpolationColors = GetColorBlend();
                 g.FillRectangle(gb, preview);
+                gb.Dispose();
             }
             else if (markers.Count > 0)
             {
                 SolidBrush sb = new SolidBrush(markers[0].FillColor);
                 g.FillRectangle(sb, preview);
+                sb.Dispose();
             }
         }
 
@@ -228,16 +231,19 @@ namespace DralaVo
 
             for (int i = 0; i < markers.Count; i++)
             {
-                g.FillRectangle(new SolidBrush(markers[i].FillColor), markers[i].Location);
+                using (SolidBrush fill = new SolidBrush(markers[i].FillColor))
+                    g.FillRectangle(fill, markers[i].Location);
                 if (i == selectedMarker)
                 {
                     Pen p = new Pen(Color.Blue, 2.0f);
                     g.DrawRectangle(p, markers[i].Location);
+                    p.Dispose();
                 }
                 else
                 {
                     Pen p = new Pen(Color.Black, 1.0f);
                     g.DrawRectangle(p, markers[i].Location);
+                    p.Dispose();
                 }
 
 
@@ -260,6 +266,8 @@ namespace DralaVo
                 gm.X = preview.Right - markerSize / 2;
                 gm.Y = preview.Bottom + 2;
             }
+            // The inverse of PositionMarkers, so a resize keeps the marker where it was put.
+            gm.Position = (float)(gm.X - preview.X + markerSize / 2) / preview.Width;
 
             // Inserting by X keeps the list in left-to-right order. -1 means no marker lies
             // further right, so it is appended.
@@ -333,6 +341,7 @@ namespace DralaVo
             if (selectedMarker >= 0 && isMoving)
             {
                 markers[selectedMarker].X = e.X;
+                markers[selectedMarker].Position = (float)(e.X - preview.X + markerSize / 2) / preview.Width;
                 Invalidate();
             }
         }

@@ -157,6 +157,8 @@ namespace DralaVo
         /// </summary>
         private void CreatePalette()
         {
+            if (palBitmap != null)
+                palBitmap.Dispose();
             palBitmap = new Bitmap(this.Width, this.Height);
             Graphics g = Graphics.FromImage(palBitmap);
 
@@ -169,6 +171,7 @@ namespace DralaVo
 
                 Brush b = new SolidBrush(Color.FromArgb(colors[i].Alpha, colors[i].Red, colors[i].Green, colors[i].Blue));
                 g.FillRectangle(b, xOffset, yOffset, palSize, palSize);
+                b.Dispose();
                 xOffset += 16;
 
                 // Keep width - 1 a multiple of 16 (240 at the fixed 241 width). Then this wrap and
@@ -183,6 +186,7 @@ namespace DralaVo
 
 
             }
+            g.Dispose();
 
         }
 
@@ -256,7 +260,8 @@ namespace DralaVo
             {
                 // The selection outline is drawn over the cached bitmap on each paint, so it never
                 // alters the bitmap.
-                e.Graphics.DrawRectangle(new Pen(Color.Blue, 2.0f), GetIndexRect(selectedColor));
+                using (Pen outline = new Pen(Color.Blue, 2.0f))
+                    e.Graphics.DrawRectangle(outline, GetIndexRect(selectedColor));
             }
 
         }

@@ -73,6 +73,52 @@ namespace TELVELOR.Tests
 
             Assert.Equal(Color.FromArgb(255, 0, 255, 255), box.CurrentColor);
             Assert.Equal(Color.FromArgb(255, 0, 255, 255), red.BaseColor);
+
+            // A strip whose Type is never set edits the alpha channel that its label names.
+            ColorStrip plain = new ColorStrip { BaseColor = Color.White };
+            range = Find<ColorRange>(plain, "colorRange");
+            Mouse(range, "OnMouseDown", range.Width - 1, 5);
+            Mouse(range, "OnMouseMove", 0, 5);
+            Assert.Equal(Color.FromArgb(0, 255, 255, 255), plain.BaseColor);
+        }
+
+        [Fact]
+        public void FontEditorButtonsFollowTheStyleAndAnEmptyPreviewIsKept()
+        {
+            FontEditor editor = new FontEditor("Arial", 14f, FontStyle.Bold, "Ab");
+            ToolStripButton bold = editor.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.OfType<ToolStripButton>()).Single(b => b.Name == "btnBold");
+            Assert.True(bold.Checked);
+
+            editor.Style = FontStyle.Regular;
+            Assert.False(bold.Checked);
+
+            Find<Panel>(editor, "pnlPreview").Size = Size.Empty;
+        }
+
+        [Fact]
+        public void GradientMarkersKeepTheirPlaceWhenTheStripResizes()
+        {
+            using (Form form = new Form { Width = 800 })
+            {
+                DralaVo.GradientStrip strip = new DralaVo.GradientStrip();
+                strip.Gradient = new ColorBlend { Colors = new[] { Color.Red, Color.Blue }, Positions = new[] { 0f, 1f } };
+                form.Controls.Add(strip);
+                form.Show();
+                Assert.Equal(new[] { Color.Red, Color.Blue }, strip.Gradient.Colors);
+
+                // At 352 wide the band runs from x = 5 to 347; a new marker at x = 100 sits near 0.3.
+                strip.Width = 352;
+                Mouse(strip, "OnMouseDoubleClick", 100, 25, 2);
+                strip.Width = 694;
+                Assert.InRange(strip.Gradient.Positions[1], 0.28f, 0.31f);
+
+                strip.Width = 352;
+                Mouse(strip, "OnMouseDown", 102, 25);
+                Mouse(strip, "OnMouseMove", 171, 25);
+                Mouse(strip, "OnMouseUp", 171, 25);
+                strip.Width = 694;
+                Assert.InRange(strip.Gradient.Positions[1], 0.48f, 0.52f);
+            }
         }
 
         [Fact]

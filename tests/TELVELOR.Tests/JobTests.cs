@@ -270,8 +270,12 @@ namespace TELVELOR.Tests
             DralaVo.GradientStrip strip = DralaVoTests.Find<DralaVo.GradientStrip>(dialog, "gradientStrip");
             DralaVoTests.Mouse(strip, "OnMouseDoubleClick", 300, 25, 2);
             AnglePreview angle = DralaVoTests.Find<AnglePreview>(dialog, "anglePreview");
+            int presses = 0;
+            angle.MouseDown += (s, e) => presses++;
+            angle.MouseUp += (s, e) => presses++;
             DralaVoTests.Mouse(angle, "OnMouseDown", angle.Width / 2, angle.Height - 1);
             DralaVoTests.Mouse(angle, "OnMouseUp", angle.Width / 2, angle.Height - 1);
+            Assert.Equal(2, presses);
             DralaVoTests.Mouse(angle, "OnMouseClick", angle.Width / 2, angle.Height - 1);
             Assert.Equal(ColorType.LinearGradient, shape.FillColor.Type);
             Assert.Equal(2, shape.FillColor.GetColors().Colors.Length);
