@@ -10,12 +10,15 @@ namespace TELVELORActions
         {
             if (items != null && moveTarget != null)
             {
-                for (int i = 0; i < moveTarget.Count; i++)
+                // The topmost target goes first, so a target never swaps with another target.
+                List<XObject> targets = new List<XObject>(moveTarget);
+                targets.Sort((a, b) => items.IndexOf(b).CompareTo(items.IndexOf(a)));
+                for (int i = 0; i < targets.Count; i++)
                 {
-                    int index = items.IndexOf(moveTarget[i]);
-                    // The last item is already topmost and is skipped. Items are processed in
-                    // moveTarget order, one step each.
-                    if (index < (items.Count - 1))
+                    int index = items.IndexOf(targets[i]);
+                    // The last item is already topmost and is skipped, and so is a target under
+                    // one that could not move. Each target moves one step.
+                    if (index < (items.Count - 1) && !moveTarget.Contains(items[index + 1]))
                     {
                         XObject targetObject = items[index];
                         items.RemoveAt(index);
@@ -29,11 +32,15 @@ namespace TELVELORActions
         {
             if (items != null && moveTarget != null)
             {
-                for (int i = 0; i < moveTarget.Count; i++)
+                // The bottommost target goes first, so a target never swaps with another target.
+                List<XObject> targets = new List<XObject>(moveTarget);
+                targets.Sort((a, b) => items.IndexOf(a).CompareTo(items.IndexOf(b)));
+                for (int i = 0; i < targets.Count; i++)
                 {
-                    int index = items.IndexOf(moveTarget[i]);
-                    // Index 0 is already bottommost and is skipped.
-                    if (index > 0)
+                    int index = items.IndexOf(targets[i]);
+                    // Index 0 is already bottommost and is skipped, and so is a target over one
+                    // that could not move.
+                    if (index > 0 && !moveTarget.Contains(items[index - 1]))
                     {
                         XObject targetObject = items[index];
                         items.RemoveAt(index);

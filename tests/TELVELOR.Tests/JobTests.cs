@@ -338,6 +338,17 @@ namespace TELVELOR.Tests
             Click("btnMoveBottom");
             Assert.Equal(new[] { a, b, c }, Objects);
 
+            // Two neighbours, the lower one selected first, rise and fall together.
+            Canvas.SelectedObjects.Add(b);
+            Click("btnMoveUp");
+            Assert.Equal(new[] { c, a, b }, Objects);
+            Click("btnMoveUp");
+            Assert.Equal(new[] { c, a, b }, Objects);
+            Canvas.SelectedObjects.Reverse();
+            Click("btnMoveDown");
+            Assert.Equal(new[] { a, b, c }, Objects);
+            Canvas.SelectedObjects.Clear(); Canvas.SelectedObjects.Add(a);
+
             Canvas.SelectedObjects.Add(b);
             Click("btnGroup");
             XGroup inner = Assert.IsType<XGroup>(Objects.Last());
