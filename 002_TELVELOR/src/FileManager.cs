@@ -45,19 +45,28 @@ namespace TELVELOR
         }
 
         /// <summary>
-        /// Asks for a project file and loads it. A cancelled dialog keeps the current animation.
+        /// Asks for a project file and loads it, and tells whether it did. A cancelled dialog or a
+        /// file that cannot be read keeps the current animation.
         /// </summary>
-        public void Open()
+        public bool Open()
         {
             using (OpenFileDialog dialog = new OpenFileDialog())
             {
                 dialog.Filter = FileFilter;
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    movie = AnimIO.Load(dialog.FileName);
+                    Animation loaded = AnimIO.Load(dialog.FileName);
+                    if (loaded == null)
+                    {
+                        MessageBox.Show("The file could not be read as an animation.", "Open", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
+                    movie = loaded;
                     fileName = dialog.FileName;
+                    return true;
                 }
             }
+            return false;
         }
 
         /// <summary>

@@ -355,8 +355,8 @@ namespace TELVELOR
             }
 
             // The document size is set before the zoom, so fitting to the view uses the opened
-            // resolution.
-            fileMan.Open();
+            // resolution. A cancelled or failed open changes nothing.
+            if (!fileMan.Open()) return;
             LoadAnimation();
             EnableInput(true);
 

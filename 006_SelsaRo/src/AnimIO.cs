@@ -16,8 +16,7 @@ namespace SelsaRo
         /// <returns></returns>
         public static Animation Load(string fileName)
         {
-            // Any load failure returns this empty Animation, so callers cannot tell an error from
-            // an empty file.
+            // Any load failure returns null, so callers can tell an error from an empty file.
             Animation ani = new Animation();
 
             FileStream s = null;
@@ -46,6 +45,7 @@ namespace SelsaRo
                     reader.Close();
                     s.Close();
                 }
+                ani = null;
             }
             return ani;
         }

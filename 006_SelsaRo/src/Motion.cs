@@ -82,6 +82,8 @@ namespace SelsaRo
                 gp.AddBeziers(Path.GetBezierPoints());
                 Pen pen = new Pen(Color.Fuchsia, 1);
                 g.DrawPath(pen, gp);
+                pen.Dispose();
+                gp.Dispose();
             }
         }
         /// <summary>
@@ -89,6 +91,8 @@ namespace SelsaRo
         /// </summary>
         public override bool HitTest(Graphics g, PointF p)
         {
+            // Like DrawGhost, a path of fewer than two points has nothing to hit.
+            if (Path.Points.Count < 2) return false;
             GraphicsPath gp = new GraphicsPath();
             gp.AddBeziers(this.Path.GetBezierPoints());
             RectangleF rect = Bounds;

@@ -94,8 +94,8 @@ namespace SelsaRo
 			m.Scale((float)scale, (float)scale, MatrixOrder.Prepend);
 			if (frame != null && m != null)
 			{
-				// Clearing here wipes anything drawn before on this Graphics, so with several
-				// layers on one bitmap only the last covering layer remains.
+				// Clearing here wipes anything drawn before on this Graphics, so callers that lay
+				// several layers on one bitmap render each on its own.
 				g.Clear(Color.Transparent);
 				g.Transform = m;
 				for (int j = 0; j < frame.XObjects.Count; j++)
@@ -122,9 +122,9 @@ namespace SelsaRo
 				}
 				else if (newObj.Motions[j].MotionType == MotionType.MotionPath)
 				{
-					// Progress along the path is frameIndex / Duration, e.g. frame 5 of a 20-frame
-					// motion gives 0.25.
-					PointF pointToMove = newObj.Motions[j].Path.GetPositionAlongPath(1f / newObj.Motions[j].Duration * frameIndex);
+					// Progress along the path counts from the frame's start, e.g. render frame 15 of a
+					// frame starting at 10 with a 20-frame motion gives 0.25.
+					PointF pointToMove = newObj.Motions[j].Path.GetPositionAlongPath(1f / newObj.Motions[j].Duration * (frameIndex - frame.StartFrame));
 					// Moves by the offset from the object's center, so the center lands on the
 					// path point.
 					newObj.Move(new PointF(pointToMove.X - newObj.CenterPoint.X, pointToMove.Y - newObj.CenterPoint.Y));
@@ -148,12 +148,20 @@ namespace SelsaRo
 				int index = GetFrameIndex(mov.Layers[l], bgFrameIndex);
 				if (index >= 0)
 				{
-					RenderFrame(g, mov.Layers[l].Frames[index], res, mov.Resolution, bgFrameIndex, false);
+					// Each layer is rendered on its own bitmap and laid over the ones below.
+					using (Bitmap layerBmp = new Bitmap(res.Width, res.Height))
+					using (Graphics layerG = Graphics.FromImage(layerBmp))
+					{
+						RenderFrame(layerG, mov.Layers[l].Frames[index], res, mov.Resolution, bgFrameIndex, false);
+						g.DrawImageUnscaled(layerBmp, 0, 0);
+					}
 				}
 			}
+			g.Dispose();
 			// Keeps 5% of each pixel's alpha, e.g. alpha 255 becomes 12 after truncation.
-			bmp = CreateGhostImage(bmp, 0.05f);
-			return bmp;
+			Bitmap ghost = CreateGhostImage(bmp, 0.05f);
+			bmp.Dispose();
+			return ghost;
 		}
 		public Bitmap CreateGhostImage(Bitmap sourceBitmap, float multiplier) // scales each pixel's alpha by the multiplier
 		{

@@ -120,6 +120,8 @@ namespace SelsaRo
             Brush brush = new SolidBrush(Color.White);
             g.FillEllipse(brush, rect);
             g.DrawEllipse(pen, rect.X, rect.Y, rect.Width, rect.Height);
+            pen.Dispose();
+            brush.Dispose();
         }
         /// <summary>
         /// Draws one square marker per path point, red when the point is in selMarkers. A null
@@ -164,6 +166,8 @@ namespace SelsaRo
             }
             g.FillRectangle(brush, rect);
             g.DrawRectangle(pen, rect.X, rect.Y, rect.Width, rect.Height);
+            pen.Dispose();
+            brush.Dispose();
         }
         #endregion
         #region Private Methods
@@ -363,6 +367,7 @@ namespace SelsaRo
                     }
                 }
             }
+            gp.Dispose();
             if (pointCount == path.Points.Count)
             {
                 return true;

@@ -47,6 +47,8 @@ namespace SelsaRo
         /// <param name="p"></param>
         public override bool HitTest(Graphics g, PointF p)
         {
+            // Like Draw, a path of fewer than two points has nothing to hit.
+            if (Path.Points.Count < 2) return false;
             GraphicsPath gp = new GraphicsPath();
             gp.AddBeziers(this.Path.GetBezierPoints());
             RectangleF rect = Bounds;
@@ -113,10 +115,19 @@ namespace SelsaRo
             GraphicsPath gp = new GraphicsPath();
             gp.AddBeziers(Path.GetBezierPoints());
             Matrix m = new Matrix();
-            // This scales about the origin, not the shape, so the shape moves as well as grows.
-            // For example, a width of 100 and amount.X of 10 give a scale of 1.1. A zero width or
-            // height divides by zero.
-            m.Scale(1 + amount.X / Bounds.Width, 1 + amount.Y / Bounds.Height);
+            // Scales about the edge opposite the grabbed handle, so that edge stays put. For
+            // example, a width of 100 dragged east by 10 gives a scale of 1.1 about the left edge.
+            // A flat side keeps its size.
+            RectangleF b = Bounds;
+            bool west = direction == SizeDirection.West || direction == SizeDirection.NorthWest || direction == SizeDirection.SouthWest;
+            bool east = direction == SizeDirection.East || direction == SizeDirection.NorthEast || direction == SizeDirection.SouthEast;
+            bool north = direction == SizeDirection.North || direction == SizeDirection.NorthWest || direction == SizeDirection.NorthEast;
+            bool south = direction == SizeDirection.South || direction == SizeDirection.SouthWest || direction == SizeDirection.SouthEast;
+            PointF anchor = new PointF(west ? b.Right : b.Left, north ? b.Bottom : b.Top);
+            m.Translate(anchor.X, anchor.Y);
+            m.Scale(b.Width == 0 ? 1 : 1 + (east ? amount.X : west ? -amount.X : 0) / b.Width,
+                b.Height == 0 ? 1 : 1 + (south ? amount.Y : north ? -amount.Y : 0) / b.Height);
+            m.Translate(-anchor.X, -anchor.Y);
             for (int i = 0; i < Path.Points.Count; i++)
             {
                 PointF[] pf = new PointF[] {this.Path.Points[i].Point, 

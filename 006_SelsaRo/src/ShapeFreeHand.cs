@@ -32,6 +32,8 @@ namespace SelsaRo {
 		/// clicks near a thin or open stroke still count.
 		/// </summary>
 		public override System.Boolean HitTest(Graphics g, PointF p) {
+			// Like Draw, fewer than two points have nothing to hit.
+			if (Path.Points.Count < 2) return false;
 			GraphicsPath sPath = new GraphicsPath();
 			//add all line segments to my path
 			sPath.AddLines(Path.GetPoints());

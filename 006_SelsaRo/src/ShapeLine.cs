@@ -22,6 +22,7 @@ namespace SelsaRo
                 Pen pen = new Pen(Color.Black, 1);
                 pen.DashStyle = DashStyle.Dash;
                 g.DrawLine(pen, Path.Points[0].Point, Path.Points[1].Point);
+                pen.Dispose();
             }
         }
         /// <summary>
@@ -34,11 +35,11 @@ namespace SelsaRo
             gp.AddLine(Path.Points[0].Point, Path.Points[1].Point);
             //Use line drawing width, at least 5, to get hittable outline
             RectangleF rect = Bounds;
-            if (gp.IsOutlineVisible(p, this.LineColor.GetPen(Bounds, Math.Max(LineSettings.Width,5))))
-            {
-                return true;
-            }
-            return false;
+            Pen pen = this.LineColor.GetPen(Bounds, Math.Max(LineSettings.Width,5));
+            bool hit = gp.IsOutlineVisible(p, pen);
+            pen.Dispose();
+            gp.Dispose();
+            return hit;
         }
     }
 }

@@ -10,19 +10,19 @@ namespace SelsaRo
 		private GraphicsPath CreateShapePath()
 		{
 			GraphicsPath gp = new GraphicsPath();
-			float b;
-			// The slant offset is a third of the width. For a width of 90, the top edge runs from
-			// 30 to 90 and the bottom edge from 0 to 60.
-			b = (Bounds.Right - Bounds.Left) / 3;
-			PointF[] Points = new PointF[] {
-				new PointF(Bounds.Left + b, Bounds.Top),
-				new PointF(Bounds.Right, Bounds.Top),
-				new PointF(Bounds.Right - b, Bounds.Bottom),
-				new PointF(Bounds.Left, Bounds.Bottom),
-				new PointF(Bounds.Left + b, Bounds.Top)
-			};
+			// Ten vertices, starting at the top, alternate between the ellipse of Bounds and one
+			// 0.382 of its size, the inner ratio of a regular five-pointed star.
+			PointF[] Points = new PointF[11];
+			for (int i = 0; i < 10; i++) {
+				float r = (i % 2 == 0) ? 0.5f : 0.191f;
+				double a = -Math.PI / 2 + i * Math.PI / 5;
+				Points[i] = new PointF(
+				Bounds.Left + Bounds.Width / 2 + Bounds.Width * r * (float)Math.Cos(a),
+				Bounds.Top + Bounds.Height / 2 + Bounds.Height * r * (float)Math.Sin(a));
+			}
 
 			// Repeating the first point closes the outline, so DrawPath draws the final edge.
+			Points[10] = Points[0];
 			gp.AddLines(Points);
 			return gp;
 		}
@@ -42,6 +42,8 @@ namespace SelsaRo
 			p.DashStyle = ds;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
+			p.Dispose();
+			gp.Dispose();
 		}
 
 		//=====================================================================
@@ -70,14 +72,17 @@ namespace SelsaRo
 		private GraphicsPath CreateShapePath()
 		{
 			GraphicsPath gp = new GraphicsPath();
-			// Three corners are used: top-left, bottom-right and bottom-left, with the first point
-			// repeated to close the shape.
-			PointF[] Points = new PointF[] {
-				new PointF(Bounds.Left, Bounds.Top),
-				new PointF(Bounds.Right, Bounds.Bottom),
-				new PointF(Bounds.Left, Bounds.Bottom),
-				new PointF(Bounds.Left, Bounds.Top)
-			};
+			// Twelve vertices, starting at the top, alternate between the ellipse of Bounds and
+			// one 0.577 of its size, the inner ratio of two crossed equilateral triangles.
+			PointF[] Points = new PointF[13];
+			for (int i = 0; i < 12; i++) {
+				float r = (i % 2 == 0) ? 0.5f : 0.2887f;
+				double a = -Math.PI / 2 + i * Math.PI / 6;
+				Points[i] = new PointF(
+				Bounds.Left + Bounds.Width / 2 + Bounds.Width * r * (float)Math.Cos(a),
+				Bounds.Top + Bounds.Height / 2 + Bounds.Height * r * (float)Math.Sin(a));
+			}
+			Points[12] = Points[0];
 
 			gp.AddLines(Points);
 			return gp;
@@ -98,6 +103,8 @@ namespace SelsaRo
 			p.DashStyle = ds;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
+			p.Dispose();
+			gp.Dispose();
 		}
 
 		//=====================================================================
@@ -150,6 +157,8 @@ namespace SelsaRo
 			p.DashStyle = ds;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
+			p.Dispose();
+			gp.Dispose();
 		}
 
 		//=====================================================================
@@ -202,6 +211,8 @@ namespace SelsaRo
 			p.DashStyle = ds;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
+			p.Dispose();
+			gp.Dispose();
 		}
 
 		//=====================================================================
@@ -261,6 +272,8 @@ namespace SelsaRo
 			p.DashStyle = ds;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
+			p.Dispose();
+			gp.Dispose();
 		}
 
 		//=====================================================================
@@ -319,6 +332,8 @@ namespace SelsaRo
 			p.DashStyle = ds;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
+			p.Dispose();
+			gp.Dispose();
 		}
 
 		//=====================================================================
@@ -379,6 +394,8 @@ namespace SelsaRo
 			p.DashStyle = ds;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
+			p.Dispose();
+			gp.Dispose();
 		}
 
 		//=====================================================================
@@ -434,6 +451,8 @@ namespace SelsaRo
 			p.DashStyle = ds;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
+			p.Dispose();
+			gp.Dispose();
 		}
 
 		//=====================================================================
@@ -489,6 +508,8 @@ namespace SelsaRo
 			p.DashStyle = ds;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
+			p.Dispose();
+			gp.Dispose();
 		}
 
 		//=====================================================================

@@ -63,7 +63,8 @@ namespace SelsaRo {
 		//=====================================================================
 		public override System.Boolean HitTest(Graphics g, PointF p) {
 			// The text path is rebuilt from the current Text and Bounds, so the hit area always
-			// matches what Draw paints.
+			// matches what Draw paints. Like Draw, an empty Text has nothing to hit.
+			if (String.IsNullOrEmpty(Text)) return false;
 			GraphicsPath gp = CreateTextPath();
 			RectangleF b = this.Bounds;
 
@@ -93,8 +94,10 @@ namespace SelsaRo {
 				gp.Transform(M);
 			}
 
-			// This rewrites this shape's Path points before they are handed to the new shape.
-			// After conversion, the text shape no longer holds its original anchor point alone.
+			// The outline's points go into a new Path for the Bezier shape; the text shape keeps
+			// its own.
+			ObjectPath textPath = this.Path;
+			this.Path = new ObjectPath();
 			PathFromGraphicsPath(gp);
 			ShapeBezier sb= new ShapeBezier();
 			sb.ControlPoint = this.ControlPoint;
@@ -107,6 +110,7 @@ namespace SelsaRo {
 			// The Bezier shape is given this shape's Path, style and motions, so it keeps the same
 			// look and animation.
 			sb.Path = this.Path;
+			this.Path = textPath;
 			return sb;
 		}//ConvertToPath
 		//=====================================================================
@@ -115,13 +119,15 @@ namespace SelsaRo {
 			int t;
 			ShapeBezier o = new ShapeBezier();
 
-			// Clearing first means the loop adds exactly one entry per GraphicsPath point.
+			// Clearing first means the loop adds exactly one entry per GraphicsPath point. The
+			// curves are flattened first, so straight segments between the points follow them.
 			Path.Points.Clear();
+			gp.Flatten();
 
 			for (t = 0; t < gp.PathPoints.Length; t++) {
 			//for each PathPoint, determine what segment type we need...
 				bool flagFin = false;
-				PathPoint pp = new PathPoint();
+				PathPoint pp = new PathPoint(gp.PathPoints[t]);
 				while (!flagFin) {
 					PathPointType p = (PathPointType)gp.PathTypes[t];
 					switch (p) {

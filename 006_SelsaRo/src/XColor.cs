@@ -150,9 +150,11 @@ namespace SelsaRo
                 case ColorType.PathGradient:
                 {
                     GraphicsPath gp = new GraphicsPath();
+                    gp.AddEllipse(bounds);
                     PathGradientBrush pgb = new PathGradientBrush(gp);
                     pgb.SurroundColors = new Color[] { Color.Black, Color.Blue, Color.Red };
                     pgb.CenterColor = Color.Red;
+                    b = pgb;
 
                     break;
                 }
@@ -169,7 +171,6 @@ namespace SelsaRo
                 }
             }
 
-            // Can be null, for example for PathGradient, so callers must allow for no brush.
             return b;
         }
 

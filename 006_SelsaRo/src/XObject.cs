@@ -126,13 +126,16 @@ namespace SelsaRo
                 Brush b = new SolidBrush(Color.Red);
                 g.FillEllipse(b, rect);
                 g.DrawEllipse(boundsPen, rect.X, rect.Y, rect.Width, rect.Height);
+                b.Dispose();
             }
             else
             {
                 Brush b = new SolidBrush(Color.Blue);
                 g.FillRectangle(b, rect);
                 g.DrawRectangle(boundsPen, rect.X, rect.Y, rect.Width, rect.Height);
+                b.Dispose();
             }
+            boundsPen.Dispose();
         }
 
         protected PointF[] GetRectPoints(RectangleF rect)
@@ -164,13 +167,14 @@ namespace SelsaRo
             {
                 RectangleF rect = new RectangleF(pts[i].X - 4 / m, pts[i].Y - 4 / m, 8 / m, 8 / m);
 
+                // The same shape DrawSelector draws: circles to size, squares to rotate.
                 if (mode == ToolSelectorMode.MoveSize)
                 {
-                    gp.AddRectangle(rect);
+                    gp.AddEllipse(rect);
                 }
                 else
                 {
-                    gp.AddEllipse(rect);
+                    gp.AddRectangle(rect);
                 }
 
                 if (gp.IsVisible(p))

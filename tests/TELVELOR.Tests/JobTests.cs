@@ -95,6 +95,16 @@ namespace TELVELOR.Tests
             Assert.Equal(new RectangleF(100, 100, 50, 60), Objects[1].Bounds);
             Assert.Single(Timeline.Items);
             Assert.Equal(new Size(400, 300), Canvas.Document);
+
+            // A file that is not an animation is refused and the open project stays.
+            File.WriteAllText(file + ".bad", "<Animation><Layers>");
+            OnFileDialog(file + ".bad");
+            bool refused = false;
+            OnDialog<Form>(box => { refused = true; box.Close(); }, box => box.GetType().Name == "MessageBoxForm");
+            Click("mnuOpen");
+            Assert.True(refused);
+            Assert.Equal(2, Objects.Count);
+            Assert.Equal(file, Field<FileManager>("fileMan").FileName);
         }
 
         [Fact]
@@ -497,6 +507,12 @@ namespace TELVELOR.Tests
                 Assert.Equal(0, last.GetPixel(10, 10).A);
                 Assert.NotEqual(0, last.GetPixel(210, 10).A);
             }
+
+            // A frame that starts later follows the path from its own first frame.
+            Movie.Layers[0].Frames[0].StartFrame = 3;
+            dir = Render();
+            using (Bitmap first = new Bitmap(Path.Combine(dir, "Layer_0", "F_3.png")))
+                Assert.NotEqual(0, first.GetPixel(10, 10).A);
 
             Click("mnuModeDrawing");
             Assert.False(Field<ToolStripButton>("btnAnimationMode").Checked);

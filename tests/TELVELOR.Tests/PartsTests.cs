@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -131,11 +132,94 @@ namespace TELVELOR.Tests
 
             Assert.True(AnimIO.Save(file, movie));
             Animation loaded = AnimIO.Load(file);
+            File.WriteAllText(file + ".bad", "<Animation><Layers>");
+            Assert.Null(AnimIO.Load(file + ".bad"));
 
             Assert.Equal(new Size(320, 240), loaded.Resolution);
             Assert.Equal(3, loaded.GetTotalFrames());
             XObject shape = Assert.Single(loaded.Layers[0].Frames[0].XObjects);
             Assert.Equal(new RectangleF(5, 5, 20, 10), shape.Bounds);
+        }
+
+        static T Shape<T>(params float[] xy) where T : Shape, new()
+        {
+            T shape = new T();
+            for (int i = 0; i < xy.Length; i += 2)
+                shape.AppendPoint(new PointF(xy[i], xy[i + 1]), true);
+            return shape;
+        }
+
+        [Fact]
+        public void HitTestsMissPathsOfOnePointAndEmptyText()
+        {
+            Assert.False(Shape<ShapeBezier>(10, 10).HitTest(null, new PointF(10, 10)));
+            Assert.False(Shape<ShapeFreeHand>(10, 10).HitTest(null, new PointF(10, 10)));
+            Motion motion = new Motion();
+            motion.AppendPoint(new PointF(10, 10), true);
+            Assert.False(motion.HitTest(null, new PointF(10, 10)));
+            Assert.False(Shape<ShapeText>(10, 10, 60, 40).HitTest(null, new PointF(20, 20)));
+        }
+
+        [Fact]
+        public void StarsHaveFiveAndSixPoints()
+        {
+            ShapeFivePtStar five = Shape<ShapeFivePtStar>(0, 0, 100, 100);
+            Assert.True(five.HitTest(null, new PointF(50, 3)));
+            Assert.False(five.HitTest(null, new PointF(5, 95)));
+            ShapeSixPtStar six = Shape<ShapeSixPtStar>(0, 0, 100, 100);
+            Assert.True(six.HitTest(null, new PointF(85, 28)));
+            Assert.False(six.HitTest(null, new PointF(10, 90)));
+        }
+
+        [Fact]
+        public void TextConvertsToItsOutlineAndKeepsItsOwnPath()
+        {
+            ShapeText text = Shape<ShapeText>(10, 10, 110, 60);
+            text.Text = "Hi";
+
+            ShapeBezier outline = text.ConvertToPath();
+
+            Assert.True(outline.Path.Points.Count > 8);
+            Assert.InRange(outline.Bounds.Left, 10f, 20f);
+            Assert.True(outline.Bounds.Width > 5);
+            Assert.Equal(new RectangleF(10, 10, 100, 50), text.Bounds);
+        }
+
+        [Fact]
+        public void BezierResizesFromTheGrabbedEdgeAndAFlatOneKeepsItsHeight()
+        {
+            ShapeBezier line = Shape<ShapeBezier>(10, 20, 110, 20);
+            line.Resize(SizeDirection.West, new PointF(-10, 0));
+            Assert.Equal(0f, line.Bounds.Left, 3);
+            Assert.Equal(110f, line.Bounds.Right, 3);
+            line.Resize(SizeDirection.SouthEast, new PointF(11, 5));
+            Assert.Equal(121f, line.Bounds.Right, 3);
+            Assert.Equal(new PointF(0, 20), new PointF((float)Math.Round(line.Bounds.Left, 3), line.Bounds.Top));
+            Assert.Equal(0f, line.Bounds.Height);
+        }
+
+        [Fact]
+        public void PathGradientGivesABrush()
+        {
+            XColor color = new XColor(ColorType.PathGradient, Color.Red);
+            Assert.IsType<System.Drawing.Drawing2D.PathGradientBrush>(color.GetBrush(new RectangleF(0, 0, 40, 20)));
+        }
+
+        [Fact]
+        public void OnionSkinShowsEveryLayer()
+        {
+            Animation movie = new Animation { Resolution = new Size(100, 100) };
+            foreach (float x in new[] { 10f, 60f })
+            {
+                SelsaRo.Frame frame = new SelsaRo.Frame(0, 1);
+                frame.XObjects.Add(Shape<ShapeRectangle>(x, 10, x + 20, 30));
+                movie.Layers.Add(new Layer { Frames = { frame } });
+            }
+
+            Bitmap skin = new Renderer().RenderBackground(movie, new Size(100, 100), 0, 0, 0);
+
+            Assert.NotEqual(0, skin.GetPixel(20, 20).A);
+            Assert.NotEqual(0, skin.GetPixel(70, 20).A);
         }
 
         [Fact]
