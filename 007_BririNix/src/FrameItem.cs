@@ -210,6 +210,8 @@ namespace BririNix
 
                 Brush frameBrush = new SolidBrush(Color.Red);
                 g.FillRectangle(frameBrush, newRect);
+                frameBrush.Dispose();
+                g.Dispose();
                
             }
             else
@@ -231,15 +233,15 @@ namespace BririNix
                 if (isSizing)
                 {
                     int newFrame = GetClickedFrame(e.X, e.Y);
-                    // Checks the cells a frame with the current span would cover starting at the
-                    // release cell, not the range the resize itself produces.
-                    int overlap = GetOverlap(newFrame, newFrame+frames[selFrameIndex].Span-1);
+                    // Checks the cells the resized frame covers, from its start to the release
+                    // cell.
+                    int overlap = GetOverlap(frames[selFrameIndex].StartCell, newFrame);
 
                     if (overlap == 0)
                     {
-                        // Span is clamped to at least 1, so dragging left of the start cell leaves
-                        // a one-cell frame.
-                        frames[selFrameIndex].Span = Math.Max(newFrame - frames[selFrameIndex].StartCell, 1);
+                        // The release cell is the new last cell. Span is clamped to at least 1, so
+                        // dragging left of the start cell leaves a one-cell frame.
+                        frames[selFrameIndex].Span = Math.Max(newFrame - frames[selFrameIndex].StartCell + 1, 1);
                     }
                 }
                 else
@@ -287,10 +289,9 @@ namespace BririNix
         }
 
         /// <summary>
-        /// Returns 0 when neither endpoint of [startFrame, endFrame] lies inside another frame.
-        /// Otherwise it returns a non-zero distance for the first clash found, and the selected
-        /// frame itself is ignored. Only the endpoints are tested, so a range that fully covers a
-        /// shorter frame is not detected.
+        /// Returns 0 when [startFrame, endFrame] shares no cell with another frame. Otherwise it
+        /// returns a non-zero distance for the first clash found, and the selected frame itself
+        /// is ignored.
         /// </summary>
         private int GetOverlap(int startFrame, int endFrame)
         {
@@ -300,13 +301,17 @@ namespace BririNix
                 {
                     if (InRange(startFrame, frames[i].StartCell, frames[i].StartCell + frames[i].Span - 1))
                     {
-                        // When a clash starts exactly on another frame's start this gives 0, so
-                        // that case reads the same as no overlap.
-                        return Math.Abs(frames[i].StartCell - startFrame);
+                        // One more than the distance, so a clash on another frame's start is not 0.
+                        return Math.Abs(frames[i].StartCell - startFrame) + 1;
                     }
                     else if (InRange(endFrame, frames[i].StartCell, frames[i].StartCell + frames[i].Span - 1))
                     {
                         return Math.Abs(frames[i].StartCell - endFrame - 1);
+                    }
+                    else if (InRange(frames[i].StartCell, startFrame, endFrame))
+                    {
+                        // The range covers the whole of a shorter frame.
+                        return frames[i].StartCell - startFrame + 1;
                     }
                 }
             }

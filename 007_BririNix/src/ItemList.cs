@@ -94,10 +94,8 @@ namespace BririNix
                     List[index] = i2;
                     List[index - 1] = i1;
 
-                    // After the swap the moved item sits at index - 1. List[index] now holds the
-                    // item that was displaced, so the event reports the displaced item's index
-                    // pair reversed, rather than the item that was asked to move.
-                    this.OnItemMoved(index - 1, index, (TimelineItem)List[index]);
+                    // After the swap the moved item sits at index - 1; the event names it.
+                    this.OnItemMoved(index - 1, index, i1);
                 }
         }
 
@@ -116,9 +114,8 @@ namespace BririNix
                     List[index] = i2;
                     List[index + 1] = i1;
 
-                    // As in MoveUp, List[index] here is the displaced item, not the one that moved
-                    // to index + 1.
-                    this.OnItemMoved(index + 1, index, (TimelineItem)List[index]);
+                    // As in MoveUp, the event names the item that moved, now at index + 1.
+                    this.OnItemMoved(index + 1, index, i1);
                 }
         }
 

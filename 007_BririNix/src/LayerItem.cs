@@ -166,6 +166,7 @@ namespace BririNix
                 lblText.Text = labelEdit.Text;
 
                 Controls.Remove(labelEdit);
+                labelEdit.Dispose();
 
                 lblText.Visible = true;
             }

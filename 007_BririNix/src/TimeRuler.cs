@@ -95,6 +95,7 @@ namespace BririNix
                 end.X = n;
                 g.DrawLine(p, start, end);
             }
+            p.Dispose();
         }
 
         /// <summary>
@@ -120,6 +121,8 @@ namespace BririNix
                 point.X = (n - g.MeasureString(i.ToString(), font).Width / 2.0f);
                 g.DrawString(i.ToString(), font, brush, point);
             }
+            brush.Dispose();
+            font.Dispose();
         }
 
         /// <summary>
@@ -143,6 +146,7 @@ namespace BririNix
                     Brush brush = new SolidBrush(Color.FromArgb(155, Color.Red));
 
                     g.FillRectangle(brush, rect);
+                    brush.Dispose();
                 }
             }
         }

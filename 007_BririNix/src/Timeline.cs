@@ -378,8 +378,9 @@ namespace BririNix
         {
              TimelineItem oldItem = null;
              TimelineItem newItem = null;
-            // An index outside 0..Count-1 is ignored, and the previous selection stays as it is.
-            // The old row is only cleared when selectedIndex still points inside the list.
+            // -1 clears the selection. Any other index outside 0..Count-1 is ignored, and the
+            // previous selection stays as it is. The old row is only cleared when selectedIndex
+            // still points inside the list.
             if (items.Count > index && index >= 0)
             {
                 if (selectedIndex >= 0 && selectedIndex < items.Count)
@@ -396,6 +397,10 @@ namespace BririNix
                 newItem.Layer.Focus();
                 
                 selectedIndex = index;
+            }
+            else if (index == -1)
+            {
+                selectedIndex = -1;
             }
         }
 
@@ -599,8 +604,8 @@ namespace BririNix
 
         private void contextMenuFrames_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Load, Delete and Duplicate need a frame selected in the current layer. Insert only
-            // needs a selected layer.
+            // Load, Delete, Duplicate and Insert need a frame selected in the current layer;
+            // Insert reports the selected frame.
             if (items != null && selectedIndex >= 0)
             {
                 if (items[selectedIndex].Frame.SelectedFrame >= 0)
@@ -615,7 +620,7 @@ namespace BririNix
                     mnuDelete.Enabled = false;
                     mnuDuplicate.Enabled = false;
                 }
-                mnuInsert.Enabled = true;
+                mnuInsert.Enabled = items[selectedIndex].Frame.SelectedFrame >= 0;
             }
             else
             {
@@ -628,7 +633,9 @@ namespace BririNix
 
         private void timeRuler_SelectionChange(object sender, EventArgs e)
         {
-            OnRulerSelectionChanged();
+            // With no layer selected there is no row to report.
+            if (selectedIndex >= 0)
+                OnRulerSelectionChanged();
         }
 
         public delegate void TimelineEventHandler(object sender, TimelineEventArgs e);

@@ -117,6 +117,66 @@ namespace TELVELOR.Tests
             Assert.Single(timeline.Items);
         }
 
+        static void Press(FrameItem row, int fromX, int toX)
+        {
+            DralaVoTests.Mouse(row, "OnMouseMove", fromX, 10, 0);
+            DralaVoTests.Mouse(row, "OnMouseDown", fromX, 10);
+            DralaVoTests.Mouse(row, "OnMouseUp", toX, 10);
+        }
+
+        [Fact]
+        public void FrameRowSizesToTheReleaseCellAndRefusesEveryOverlap()
+        {
+            FrameItem row = new FrameItem { Size = new Size(300, 20) };
+            row.Frames.Add(new TimeLineFrame { StartCell = 0, Span = 2 });
+            row.Frames.Add(new TimeLineFrame { StartCell = 4, Span = 1 });
+            row.Frames.Add(new TimeLineFrame { StartCell = 8, Span = 3 });
+
+            // Cells are 12 px wide; a frame's sizer sits 2 to 5 px inside its right end.
+            Press(row, 20, 2 * 12 + 3);
+            Assert.Equal(3, row.Frames[0].Span);
+            Press(row, 32, 5 * 12 + 3);
+            Assert.Equal(3, row.Frames[0].Span);
+
+            Press(row, 4 * 12 + 3, 8 * 12 + 3);
+            Assert.Equal(4, row.Frames[1].StartCell);
+            Press(row, 8 * 12 + 3, 3 * 12 + 3);
+            Assert.Equal(8, row.Frames[2].StartCell);
+        }
+
+        [Fact]
+        public void TimelineNamesTheMovedLayerAndCopesWithNoFrameOrLayer()
+        {
+            Timeline timeline = new Timeline();
+            ToolStripItem[] buttons = timeline.Controls.Find("toolStripLayers", true).OfType<ToolStrip>()
+                .SelectMany(t => t.Items.Cast<ToolStripItem>()).ToArray();
+            ToolStripItem add = buttons.First(i => i.Name == "btnAddLayer");
+            add.PerformClick();
+            add.PerformClick();
+            TimelineItem second = timeline.Items[1];
+            ItemListEventArgs moved = null;
+            timeline.Items.ItemMoved += (s, e) => moved = e;
+            timeline.Items.MoveUp(1);
+            Assert.Same(second, moved.Item);
+            Assert.Equal(0, moved.CurrentIndex);
+            timeline.Items.MoveDown(0);
+            Assert.Same(second, moved.Item);
+            Assert.Equal(1, moved.CurrentIndex);
+
+            System.Reflection.MethodInfo opening = typeof(Timeline).GetMethod("contextMenuFrames_Opening",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            opening.Invoke(timeline, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+            // The new layers hold no frame, so Insert, which reports the selected frame, is off.
+            Assert.False(((ToolStripItem)typeof(Timeline).GetField("mnuInsert",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(timeline)).Enabled);
+            ToolStripItem delete = buttons.First(i => i.Name == "btnDeleteLayer");
+            delete.PerformClick();
+            delete.PerformClick();
+            Assert.Equal(-1, timeline.SelectedIndex);
+            opening.Invoke(timeline, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+            DralaVoTests.Mouse(DralaVoTests.Find<Control>(timeline, "timeRuler"), "OnMouseClick", 20, 5);
+        }
+
         [Fact]
         public void AnimationSavedAndLoadedKeepsLayersFramesAndShapes()
         {
