@@ -10,21 +10,28 @@ namespace SelsaRo
 		private GraphicsPath CreateShapePath()
 		{
 			GraphicsPath gp = new GraphicsPath();
-			// Ten vertices, starting at the top, alternate between the ellipse of Bounds and one
-			// 0.382 of its size, the inner ratio of a regular five-pointed star.
-			PointF[] Points = new PointF[11];
-			for (int i = 0; i < 10; i++) {
-				float r = (i % 2 == 0) ? 0.5f : 0.191f;
-				double a = -Math.PI / 2 + i * Math.PI / 5;
-				Points[i] = new PointF(
-				Bounds.Left + Bounds.Width / 2 + Bounds.Width * r * (float)Math.Cos(a),
-				Bounds.Top + Bounds.Height / 2 + Bounds.Height * r * (float)Math.Sin(a));
-			}
-
-			// Repeating the first point closes the outline, so DrawPath draws the final edge.
-			Points[10] = Points[0];
-			gp.AddLines(Points);
+			// 0.382 is the inner ratio of a regular five-pointed star.
+			gp.AddLines(StarPoints(Bounds, 5, 0.382f));
 			return gp;
+		}
+
+		/// <summary>
+		/// The outline of a star inscribed in b, starting at the top: its vertices alternate
+		/// between the ellipse of b and one the inner fraction of its size. Repeating the first
+		/// point closes the outline, so DrawPath draws the final edge.
+		/// </summary>
+		internal static PointF[] StarPoints(RectangleF b, int points, float inner)
+		{
+			PointF[] Points = new PointF[points * 2 + 1];
+			for (int i = 0; i < points * 2; i++) {
+				float r = (i % 2 == 0) ? 0.5f : inner / 2;
+				double a = -Math.PI / 2 + i * Math.PI / points;
+				Points[i] = new PointF(
+				b.Left + b.Width / 2 + b.Width * r * (float)Math.Cos(a),
+				b.Top + b.Height / 2 + b.Height * r * (float)Math.Sin(a));
+			}
+			Points[points * 2] = Points[0];
+			return Points;
 		}
 		//=====================================================================
 		public override void Draw(Graphics g)
@@ -72,19 +79,8 @@ namespace SelsaRo
 		private GraphicsPath CreateShapePath()
 		{
 			GraphicsPath gp = new GraphicsPath();
-			// Twelve vertices, starting at the top, alternate between the ellipse of Bounds and
-			// one 0.577 of its size, the inner ratio of two crossed equilateral triangles.
-			PointF[] Points = new PointF[13];
-			for (int i = 0; i < 12; i++) {
-				float r = (i % 2 == 0) ? 0.5f : 0.2887f;
-				double a = -Math.PI / 2 + i * Math.PI / 6;
-				Points[i] = new PointF(
-				Bounds.Left + Bounds.Width / 2 + Bounds.Width * r * (float)Math.Cos(a),
-				Bounds.Top + Bounds.Height / 2 + Bounds.Height * r * (float)Math.Sin(a));
-			}
-			Points[12] = Points[0];
-
-			gp.AddLines(Points);
+			// 0.577 is the inner ratio of two crossed equilateral triangles.
+			gp.AddLines(ShapeFivePtStar.StarPoints(Bounds, 6, 0.577f));
 			return gp;
 		}
 		//=====================================================================
