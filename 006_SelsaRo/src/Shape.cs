@@ -170,6 +170,26 @@ namespace SelsaRo
             brush.Dispose();
         }
         #endregion
+        #region Protected Methods
+        /// <summary>
+        /// The outline of a star inscribed in b, starting at the top: its vertices alternate
+        /// between the ellipse of b and one the inner fraction of its size. Repeating the first
+        /// point closes the outline, so DrawPath draws the final edge.
+        /// </summary>
+        protected static PointF[] StarPoints(RectangleF b, int points, float inner)
+        {
+            PointF[] pts = new PointF[points * 2 + 1];
+            for (int i = 0; i < points * 2; i++)
+            {
+                float r = (i % 2 == 0) ? 0.5f : inner / 2;
+                double a = -Math.PI / 2 + i * Math.PI / points;
+                pts[i] = new PointF(b.Left + b.Width / 2 + b.Width * r * (float)Math.Cos(a),
+                    b.Top + b.Height / 2 + b.Height * r * (float)Math.Sin(a));
+            }
+            pts[points * 2] = pts[0];
+            return pts;
+        }
+        #endregion
         #region Private Methods
         /// <summary>
         /// Axis-aligned box over the anchor points only. ControlA and ControlB are ignored, so

@@ -14,25 +14,6 @@ namespace SelsaRo
 			gp.AddLines(StarPoints(Bounds, 5, 0.382f));
 			return gp;
 		}
-
-		/// <summary>
-		/// The outline of a star inscribed in b, starting at the top: its vertices alternate
-		/// between the ellipse of b and one the inner fraction of its size. Repeating the first
-		/// point closes the outline, so DrawPath draws the final edge.
-		/// </summary>
-		internal static PointF[] StarPoints(RectangleF b, int points, float inner)
-		{
-			PointF[] Points = new PointF[points * 2 + 1];
-			for (int i = 0; i < points * 2; i++) {
-				float r = (i % 2 == 0) ? 0.5f : inner / 2;
-				double a = -Math.PI / 2 + i * Math.PI / points;
-				Points[i] = new PointF(
-				b.Left + b.Width / 2 + b.Width * r * (float)Math.Cos(a),
-				b.Top + b.Height / 2 + b.Height * r * (float)Math.Sin(a));
-			}
-			Points[points * 2] = Points[0];
-			return Points;
-		}
 		//=====================================================================
 		public override void Draw(Graphics g)
 		{
@@ -80,7 +61,7 @@ namespace SelsaRo
 		{
 			GraphicsPath gp = new GraphicsPath();
 			// 0.577 is the inner ratio of two crossed equilateral triangles.
-			gp.AddLines(ShapeFivePtStar.StarPoints(Bounds, 6, 0.577f));
+			gp.AddLines(StarPoints(Bounds, 6, 0.577f));
 			return gp;
 		}
 		//=====================================================================

@@ -613,14 +613,15 @@ namespace BririNix
                     mnuLoad.Enabled = true;
                     mnuDelete.Enabled = true;
                     mnuDuplicate.Enabled = true;
+                    mnuInsert.Enabled = true;
                 }
                 else
                 {
                     mnuLoad.Enabled = false;
                     mnuDelete.Enabled = false;
                     mnuDuplicate.Enabled = false;
+                    mnuInsert.Enabled = false;
                 }
-                mnuInsert.Enabled = items[selectedIndex].Frame.SelectedFrame >= 0;
             }
             else
             {
