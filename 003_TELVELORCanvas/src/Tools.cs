@@ -1057,7 +1057,7 @@ namespace TELVELORCanvas
 				{
 					//make sure we clear out every thing else.
 					ClearSelections();
-					selPathMarkers.Add((PathPoint)s.Path.Points[index]);
+					selPathMarkers.Add(s.Path.Points[index]);
 					prevPoint = location;
 					target = PointEditTarget.PathMarker;
 				}
@@ -1206,7 +1206,7 @@ namespace TELVELORCanvas
         None
     }
 
-	#region Enums for drawing & toools
+	#region Enums for drawing & tools
 	public enum DrawingToolType
 	{
 		AnimPointer,

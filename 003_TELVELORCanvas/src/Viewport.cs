@@ -406,10 +406,10 @@ namespace TELVELORCanvas
         {
             // Horizontal Scroll Bar
 
-            this.hScrollBar.Maximum = (int)Math.Ceiling((double)(this.doc.Width * this.zoom / 2.0f));
+            this.hScrollBar.Maximum = (int)Math.Ceiling(this.doc.Width * this.zoom / 2.0f);
             // The range is centred on zero, so a scroll value of 0 keeps the page centred. A
             // 1000-wide page at zoom 0.5 gives a range of -250..250.
-            this.hScrollBar.Minimum = -(int)Math.Ceiling((double)(this.doc.Width * this.zoom / 2.0f));
+            this.hScrollBar.Minimum = -(int)Math.Ceiling(this.doc.Width * this.zoom / 2.0f);
             // Both step sizes are fractions of Maximum: 20% and 5%. With Maximum 250, LargeChange
             // is 50 and SmallChange is 12. A small document can truncate SmallChange to 0, which
             // makes the mouse wheel do nothing.
@@ -418,8 +418,8 @@ namespace TELVELORCanvas
 
             // Vertical Scroll Bar
 
-            this.vScrollBar.Maximum = (int)Math.Ceiling((double)(this.doc.Height * this.zoom / 2.0f));
-            this.vScrollBar.Minimum = -(int)Math.Ceiling((double)(this.doc.Height * this.zoom / 2.0f));
+            this.vScrollBar.Maximum = (int)Math.Ceiling(this.doc.Height * this.zoom / 2.0f);
+            this.vScrollBar.Minimum = -(int)Math.Ceiling(this.doc.Height * this.zoom / 2.0f);
             this.vScrollBar.LargeChange = (int)(this.vScrollBar.Maximum * bigChange);
             this.vScrollBar.SmallChange = (int)(this.vScrollBar.Maximum * smallChange);
         }
