@@ -263,7 +263,7 @@ namespace DralaVo
            {
               // Atan2 gives -180 to 180; negatives become 360 + a, so -90 gives 270 and the result
               // lies in [0, 360).
-              a = 270F + (90F - (float)Math.Abs(a));
+              a = 270F + (90F - Math.Abs(a));
            }
 
            return a;
@@ -292,7 +292,7 @@ namespace DralaVo
         private float GetRectRadius(Rectangle rect)
         {
             // Half of the shorter side, using integer halves: 105 by 94 gives 47.
-            if ((float)(rect.Width / 2) > (float)(rect.Height / 2))
+            if (rect.Width / 2 > rect.Height / 2)
             {
                 return rect.Height / 2;
             }

@@ -28,7 +28,7 @@ namespace DralaVo
         private ColorRangeType type;
         private int stripHeight = 20;
         /// <summary>
-        /// Size used when IntializeStrip builds the strip image.
+        /// Size used when InitializeStrip builds the strip image.
         /// </summary>
         private int stripWidth = 100;
 
@@ -157,7 +157,7 @@ namespace DralaVo
         /// <summary>
         /// Creates a new image based on the current settings
         /// </summary>
-        private void IntializeStrip()
+        private void InitializeStrip()
         {
             this.stripImage = new Bitmap(this.stripWidth, this.stripHeight);
         }
@@ -171,7 +171,7 @@ namespace DralaVo
         {
             // The values are compared before copying so the spin box and colorRange do not keep
             // setting each other; the second handler finds them equal and stops.
-            if (this.spinAlpha.Value != (decimal)this.colorRange.Value)
+            if (this.spinAlpha.Value != this.colorRange.Value)
             {
                 this.spinAlpha.Value = this.colorRange.Value;
             }
@@ -187,7 +187,7 @@ namespace DralaVo
         private void SpinAlpha_ValueChanged(object sender, EventArgs e)
         {
             // Same guard in the other direction, from the spin box to colorRange.
-            if ((decimal)this.colorRange.Value != this.spinAlpha.Value)
+            if (this.colorRange.Value != this.spinAlpha.Value)
             {
                 this.colorRange.Value = (int)this.spinAlpha.Value;
             }
