@@ -10,7 +10,7 @@ namespace TELVELORActions
         /// Needs at least two selected objects. The new group is appended at the end of xobjects,
         /// so it stacks above everything, and becomes the sole selection.
         /// </summary>
-        public static void GroupSelected(System.Collections.Generic.List<SelsaRo.XObject> xobjects, System.Collections.Generic.List<SelsaRo.XObject> selection)
+        public static void GroupSelected(List<XObject> xobjects, List<XObject> selection)
         {
             if (selection != null && selection.Count > 1 && xobjects != null)
             {
@@ -41,7 +41,7 @@ namespace TELVELORActions
         /// <summary>
         /// Non-group items in the selection are left as they are.
         /// </summary>
-        public static void UngroupSelected(System.Collections.Generic.List<SelsaRo.XObject> xobjects, System.Collections.Generic.List<SelsaRo.XObject> selection)
+        public static void UngroupSelected(List<XObject> xobjects, List<XObject> selection)
         {
             if (selection != null && selection.Count > 0 && xobjects != null)
             {
@@ -52,7 +52,7 @@ namespace TELVELORActions
                     {
                         ungroup.Add((XGroup)item);
                         int index = xobjects.IndexOf(item);
-                        XGroup group = ((XGroup)(item));
+                        XGroup group = (XGroup)item;
                         // Children are inserted where the group was, in child order, keeping their
                         // place in the stack.
                         xobjects.RemoveAt(index);
@@ -76,7 +76,7 @@ namespace TELVELORActions
             }
         }
 
-        public static void UngroupAll(System.Collections.Generic.List<SelsaRo.XObject> xobjects, System.Collections.Generic.List<SelsaRo.XObject> selection)
+        public static void UngroupAll(List<XObject> xobjects, List<XObject> selection)
         {
             if (selection != null && selection.Count > 0 && xobjects != null)
             {

@@ -6,7 +6,7 @@ namespace TELVELORActions
 {
     public static class Order
     {
-        public static void MoveUp(System.Collections.Generic.List<SelsaRo.XObject> items, System.Collections.Generic.List<SelsaRo.XObject> moveTarget)
+        public static void MoveUp(List<XObject> items, List<XObject> moveTarget)
         {
             if (items != null && moveTarget != null)
             {
@@ -28,7 +28,7 @@ namespace TELVELORActions
             }
         }
 
-        public static void MoveDown(System.Collections.Generic.List<SelsaRo.XObject> items, System.Collections.Generic.List<SelsaRo.XObject> moveTarget)
+        public static void MoveDown(List<XObject> items, List<XObject> moveTarget)
         {
             if (items != null && moveTarget != null)
             {
@@ -50,7 +50,7 @@ namespace TELVELORActions
             }
         }
 
-        public static void MoveTop(System.Collections.Generic.List<SelsaRo.XObject> items, System.Collections.Generic.List<SelsaRo.XObject> moveTarget)
+        public static void MoveTop(List<XObject> items, List<XObject> moveTarget)
         {
             if (items != null && moveTarget != null)
             {
@@ -66,7 +66,7 @@ namespace TELVELORActions
             }
         }
 
-        public static void MoveBottom(System.Collections.Generic.List<SelsaRo.XObject> items, System.Collections.Generic.List<SelsaRo.XObject> moveTarget)
+        public static void MoveBottom(List<XObject> items, List<XObject> moveTarget)
         {
             if (items != null && moveTarget != null)
             {

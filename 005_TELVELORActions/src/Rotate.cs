@@ -11,7 +11,7 @@ namespace TELVELORActions
         /// Flips every selected object about the shared bounds of the whole selection, not each
         /// object's own center. A null selection does nothing.
         /// </summary>
-        public static void FlipHoriz(System.Collections.Generic.List<SelsaRo.XObject> selection)
+        public static void FlipHoriz(List<XObject> selection)
         {
             if (selection != null)
             {
@@ -25,7 +25,7 @@ namespace TELVELORActions
                 }
             }
         }
-        public static void FlipVert(System.Collections.Generic.List<SelsaRo.XObject> selection)
+        public static void FlipVert(List<XObject> selection)
         {
             if (selection != null)
             {
@@ -43,7 +43,7 @@ namespace TELVELORActions
         /// Returns the union of all object bounds. An empty list yields RectangleF.Empty; a null
         /// list throws. The first object seeds the union so Empty's origin is not pulled in.
         /// </summary>
-        public static RectangleF GetBounds(System.Collections.Generic.List<SelsaRo.XObject> objs)
+        public static RectangleF GetBounds(List<XObject> objs)
         {
             RectangleF effectiveBounds = RectangleF.Empty;
             for (int i = 0; i < objs.Count; i++)
@@ -63,7 +63,7 @@ namespace TELVELORActions
         /// Adds flipped clones of the selection to objects; the originals stay. Clones are
         /// collected first and appended after the loop.
         /// </summary>
-        public static void MirrorHoriz(System.Collections.Generic.List<SelsaRo.XObject> objects, System.Collections.Generic.List<SelsaRo.XObject> selection, MirrorDirection dir)
+        public static void MirrorHoriz(List<XObject> objects, List<XObject> selection, MirrorDirection dir)
         {
             if (selection != null)
             {
@@ -71,8 +71,8 @@ namespace TELVELORActions
                 RectangleF bounds = Rotate.GetBounds(selection);
                 for (int i = 0; i < selection.Count; i++)
                 {
-                    XObject xObject2 = (XObject)AnimIO.CloneObject(selection[i]);
-                    result.Add(xObject2);
+                    XObject mirrored = (XObject)AnimIO.CloneObject(selection[i]);
+                    result.Add(mirrored);
                     // With offset 2*Left the copy flips about the selection's left edge, landing
                     // to its left; adding 2*Width moves the axis to the right edge. E.g. Left 10,
                     // Width 40: offset 20 or 100.
@@ -81,12 +81,12 @@ namespace TELVELORActions
                     {
                         offset += bounds.Width * 2f;
                     }
-                    xObject2.FlipHoriz(offset);
+                    mirrored.FlipHoriz(offset);
                 }
                 objects.AddRange(result);
             }
         }
-        public static void MirrorVert(System.Collections.Generic.List<SelsaRo.XObject> objects, System.Collections.Generic.List<SelsaRo.XObject> selection, MirrorDirection dir)
+        public static void MirrorVert(List<XObject> objects, List<XObject> selection, MirrorDirection dir)
         {
             if (selection != null)
             {
@@ -94,8 +94,8 @@ namespace TELVELORActions
                 RectangleF bounds = Rotate.GetBounds(selection);
                 for (int i = 0; i < selection.Count; i++)
                 {
-                    XObject xObject2 = (XObject)AnimIO.CloneObject(selection[i]);
-                    result.Add(xObject2);
+                    XObject mirrored = (XObject)AnimIO.CloneObject(selection[i]);
+                    result.Add(mirrored);
                     // Offset 2*Top mirrors about the top edge; adding 2*Height mirrors about the
                     // bottom edge.
                     float offset = bounds.Top * 2f;
@@ -103,12 +103,12 @@ namespace TELVELORActions
                     {
                         offset += bounds.Height * 2f;
                     }
-                    xObject2.FlipVert(offset);
+                    mirrored.FlipVert(offset);
                 }
                 objects.AddRange(result);
             }
         }
-        public static void Rotate90(System.Collections.Generic.List<SelsaRo.XObject> objects, System.Collections.Generic.List<SelsaRo.XObject> selection)
+        public static void Rotate90(List<XObject> objects, List<XObject> selection)
         {
             for (int i = 0; i < selection.Count; i++)
             {
@@ -126,7 +126,7 @@ namespace TELVELORActions
                 selection[i].Rotate(90f);
             }
         }
-        public static void Rotate90Rev(System.Collections.Generic.List<SelsaRo.XObject> objects, System.Collections.Generic.List<SelsaRo.XObject> selection)
+        public static void Rotate90Rev(List<XObject> objects, List<XObject> selection)
         {
             for (int i = 0; i < selection.Count; i++)
             {
