@@ -57,8 +57,8 @@ namespace SelsaRo
             int maxFrame = 0;
             for (int i = 0; i < layers.Count; i++)
             {
-                int maxLayerFrame = (int)layers[i].Frames[layers[i].Frames.Count-1].StartFrame + 
-                    (int)layers[i].Frames[layers[i].Frames.Count-1].Span;
+                int maxLayerFrame = layers[i].Frames[layers[i].Frames.Count-1].StartFrame + 
+                    layers[i].Frames[layers[i].Frames.Count-1].Span;
                 if (maxLayerFrame > maxFrame)
                 {
                     maxFrame = maxLayerFrame;
