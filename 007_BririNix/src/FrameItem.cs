@@ -420,7 +420,7 @@ namespace BririNix
         private void DrawFrameMarkers(Graphics g)
         {
             Brush brush = new SolidBrush(Color.FromArgb(245, 245, 245));
-            Brush brush2 = new SolidBrush(Color.White);
+            Brush whiteBrush = new SolidBrush(Color.White);
             Rectangle rect = new Rectangle();
             rect.X = 0;
             rect.Y = 0;
@@ -442,7 +442,7 @@ namespace BririNix
                 }
                 else
                 {                    
-                    g.FillRectangle(brush2, rect);
+                    g.FillRectangle(whiteBrush, rect);
                     whiteFrame = true;
                 }
 
@@ -545,8 +545,7 @@ namespace BririNix
         {
             if (frameIndex >= 0 && frameIndex < frames.Count)
             {
-                int result = (frames[frameIndex].StartCell - frameOffset) * frameWidth;
-                return result;
+                return (frames[frameIndex].StartCell - frameOffset) * frameWidth;
             }        
             
             return -1;
