@@ -1008,7 +1008,7 @@ namespace TELVELORCanvas
 
         private RectangleF GetEraseRect()
 		{
-			RectangleF r = default(RectangleF);
+			RectangleF r = new RectangleF();
 			if (selObjects != null && selObjects.Count > 0 && mode != ToolMode.None)
 			{
 				Shape reference = (Shape)selObjects[0];
