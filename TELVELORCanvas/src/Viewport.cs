@@ -327,19 +327,16 @@ namespace TELVELORCanvas
         #region Private Functions
 
         /// <summary>
-        /// TransformPoints changes the array in place. transPoints and points are the same array,
-        /// so the copy back reads the transformed value.
+        /// TransformPoints changes the array in place, so the copy back reads the transformed value.
         /// </summary>
         private PointF Translate(PointF point, Matrix matrix)
         {
-            PointF[] transPoints;
             PointF[] points = {point};
 
-            transPoints = points;
-            matrix.TransformPoints(transPoints);
+            matrix.TransformPoints(points);
 
-            point.X = transPoints[0].X;
-            point.Y = transPoints[0].Y;
+            point.X = points[0].X;
+            point.Y = points[0].Y;
 
             return point;
         }
@@ -350,14 +347,12 @@ namespace TELVELORCanvas
         /// </summary>
         private Point Translate(Point point, Matrix matrix)
         {
-            Point[] transPoints;
             Point[] points = {point};
 
-            transPoints = points;
-            matrix.TransformPoints(transPoints);
+            matrix.TransformPoints(points);
 
-            point.X = transPoints[0].X;
-            point.Y = transPoints[0].Y;
+            point.X = points[0].X;
+            point.Y = points[0].Y;
 
             return point;
         }
