@@ -95,7 +95,6 @@ namespace SelsaRo
             if (Path.Points.Count < 2) return false;
             GraphicsPath gp = new GraphicsPath();
             gp.AddBeziers(this.Path.GetBezierPoints());
-            RectangleF rect = Bounds;
             if (gp.IsVisible(p))
             {
                 return true;

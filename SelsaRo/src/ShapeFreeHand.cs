@@ -22,8 +22,7 @@ namespace SelsaRo {
 				GraphicsPath gp = new GraphicsPath();
 				gp.AddLines(Path.GetPoints());
 				Pen p = new Pen(Color.Black, 1);
-				System.Drawing.Drawing2D.DashStyle dashStyle = DashStyle.Dash;
-				p.DashStyle = dashStyle;
+				p.DashStyle = DashStyle.Dash;
 				g.DrawPath(p, gp);
 			}
 		}
@@ -31,13 +30,12 @@ namespace SelsaRo {
 		/// The interior test comes first. The outline test then uses the same pen width as Draw, so
 		/// clicks near a thin or open stroke still count.
 		/// </summary>
-		public override System.Boolean HitTest(Graphics g, PointF p) {
+		public override bool HitTest(Graphics g, PointF p) {
 			// Like Draw, fewer than two points have nothing to hit.
 			if (Path.Points.Count < 2) return false;
 			GraphicsPath sPath = new GraphicsPath();
 			//add all line segments to my path
 			sPath.AddLines(Path.GetPoints());
-			RectangleF b = this.Bounds;
 
 			//Test if point is in path
 			if (sPath.IsVisible(p)) return true;

@@ -34,7 +34,6 @@ namespace SelsaRo
             GraphicsPath gp = new GraphicsPath();
             gp.AddLine(Path.Points[0].Point, Path.Points[1].Point);
             //Use line drawing width, at least 5, to get hittable outline
-            RectangleF rect = Bounds;
             Pen pen = this.LineColor.GetPen(Bounds, Math.Max(LineSettings.Width,5));
             bool hit = gp.IsOutlineVisible(p, pen);
             pen.Dispose();

@@ -26,8 +26,7 @@ namespace SelsaRo
 		public override void DrawGhost(System.Drawing.Graphics g)
 		{
 			Pen p = new Pen(Color.Black, 1);
-			DashStyle ds = DashStyle.Dash;
-			p.DashStyle = ds;
+			p.DashStyle = DashStyle.Dash;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
 			p.Dispose();
@@ -40,7 +39,6 @@ namespace SelsaRo
 			// The path is rebuilt from the current Bounds, so the hit test follows any resize
 			// without a stored copy.
 			GraphicsPath sPath = CreateShapePath();
-			RectangleF b = Bounds;
 			//Test if point is in path
 			if (sPath.IsVisible(p))
 				return true;
@@ -76,8 +74,7 @@ namespace SelsaRo
 		public override void DrawGhost(System.Drawing.Graphics g)
 		{
 			Pen p = new Pen(Color.Black, 1);
-			DashStyle ds = DashStyle.Dash;
-			p.DashStyle = ds;
+			p.DashStyle = DashStyle.Dash;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
 			p.Dispose();
@@ -88,7 +85,6 @@ namespace SelsaRo
 		public override bool HitTest(Graphics g, PointF p)
 		{
 			GraphicsPath sPath = CreateShapePath();
-			RectangleF b = Bounds;
 			//Test if point is in path
 			if (sPath.IsVisible(p))
 				return true;
@@ -130,8 +126,7 @@ namespace SelsaRo
 		public override void DrawGhost(System.Drawing.Graphics g)
 		{
 			Pen p = new Pen(Color.Black, 1);
-			DashStyle ds = DashStyle.Dash;
-			p.DashStyle = ds;
+			p.DashStyle = DashStyle.Dash;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
 			p.Dispose();
@@ -142,7 +137,6 @@ namespace SelsaRo
 		public override bool HitTest(Graphics g, PointF p)
 		{
 			GraphicsPath sPath = CreateShapePath();
-			RectangleF b = Bounds;
 			//Test if point is in path
 			if (sPath.IsVisible(p))
 				return true;
@@ -184,8 +178,7 @@ namespace SelsaRo
 		public override void DrawGhost(System.Drawing.Graphics g)
 		{
 			Pen p = new Pen(Color.Black, 1);
-			DashStyle ds = DashStyle.Dash;
-			p.DashStyle = ds;
+			p.DashStyle = DashStyle.Dash;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
 			p.Dispose();
@@ -196,7 +189,6 @@ namespace SelsaRo
 		public override bool HitTest(Graphics g, PointF p)
 		{
 			GraphicsPath sPath = CreateShapePath();
-			RectangleF b = Bounds;
 			//Test if point is in path
 			if (sPath.IsVisible(p))
 				return true;
@@ -245,8 +237,7 @@ namespace SelsaRo
 		public override void DrawGhost(System.Drawing.Graphics g)
 		{
 			Pen p = new Pen(Color.Black, 1);
-			DashStyle ds = DashStyle.Dash;
-			p.DashStyle = ds;
+			p.DashStyle = DashStyle.Dash;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
 			p.Dispose();
@@ -257,7 +248,6 @@ namespace SelsaRo
 		public override bool HitTest(Graphics g, PointF p)
 		{
 			GraphicsPath sPath = CreateShapePath();
-			RectangleF b = Bounds;
 			//Test if point is in path
 			if (sPath.IsVisible(p))
 				return true;
@@ -305,8 +295,7 @@ namespace SelsaRo
 		public override void DrawGhost(System.Drawing.Graphics g)
 		{
 			Pen p = new Pen(Color.Black, 1);
-			DashStyle ds = DashStyle.Dash;
-			p.DashStyle = ds;
+			p.DashStyle = DashStyle.Dash;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
 			p.Dispose();
@@ -317,7 +306,6 @@ namespace SelsaRo
 		public override bool HitTest(Graphics g, PointF p)
 		{
 			GraphicsPath sPath = CreateShapePath();
-			RectangleF b = Bounds;
 			//Test if point is in path
 			if (sPath.IsVisible(p))
 				return true;
@@ -367,8 +355,7 @@ namespace SelsaRo
 		public override void DrawGhost(System.Drawing.Graphics g)
 		{
 			Pen p = new Pen(Color.Black, 1);
-			DashStyle ds = DashStyle.Dash;
-			p.DashStyle = ds;
+			p.DashStyle = DashStyle.Dash;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
 			p.Dispose();
@@ -379,7 +366,6 @@ namespace SelsaRo
 		public override bool HitTest(Graphics g, PointF p)
 		{
 			GraphicsPath sPath = CreateShapePath();
-			RectangleF b = Bounds;
 			//Test if point is in path
 			if (sPath.IsVisible(p))
 				return true;
@@ -424,8 +410,7 @@ namespace SelsaRo
 		public override void DrawGhost(System.Drawing.Graphics g)
 		{
 			Pen p = new Pen(Color.Black, 1);
-			DashStyle ds = DashStyle.Dash;
-			p.DashStyle = ds;
+			p.DashStyle = DashStyle.Dash;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
 			p.Dispose();
@@ -436,7 +421,6 @@ namespace SelsaRo
 		public override bool HitTest(Graphics g, PointF p)
 		{
 			GraphicsPath sPath = CreateShapePath();
-			RectangleF b = Bounds;
 			//Test if point is in path
 			if (sPath.IsVisible(p))
 				return true;
@@ -481,8 +465,7 @@ namespace SelsaRo
 		public override void DrawGhost(System.Drawing.Graphics g)
 		{
 			Pen p = new Pen(Color.Black, 1);
-			DashStyle ds = DashStyle.Dash;
-			p.DashStyle = ds;
+			p.DashStyle = DashStyle.Dash;
 			GraphicsPath gp = CreateShapePath();
 			g.DrawPath(p, gp);
 			p.Dispose();
@@ -493,7 +476,6 @@ namespace SelsaRo
 		public override bool HitTest(Graphics g, PointF p)
 		{
 			GraphicsPath sPath = CreateShapePath();
-			RectangleF b = Bounds;
 			//Test if point is in path
 			if (sPath.IsVisible(p))
 				return true;

@@ -14,8 +14,7 @@ namespace SelsaRo {
 		//=====================================================================
 		public override void DrawGhost(System.Drawing.Graphics g) {
 			Pen p = new Pen(Color.Blue, 1);
-			System.Drawing.Drawing2D.DashStyle dashStyle = DashStyle.Dash;
-			p.DashStyle = dashStyle;
+			p.DashStyle = DashStyle.Dash;
 
 			// The preview passes no brush, so only the dashed glyph outline shows.
 			if( !String.IsNullOrEmpty(Text) )
@@ -29,8 +28,7 @@ namespace SelsaRo {
 		//=====================================================================
 		public override void DrawTextMarker(System.Drawing.Graphics g, int position) {
 			Pen p = new Pen(Color.Blue, 1);
-			System.Drawing.Drawing2D.DashStyle dashStyle = DashStyle.Dash;
-			p.DashStyle = dashStyle;
+			p.DashStyle = DashStyle.Dash;
 		}//DrawTextMarker
 	 //=====================================================================
 		private void DrawText(Graphics g, Pen p, Brush b) {
@@ -50,23 +48,22 @@ namespace SelsaRo {
 			// top-left, top-right and bottom-left. For example, text 50 wide and 10 high placed
 			// into a 100 by 40 box is scaled 2x across and 4x down.
 			if( this.StretchText ) {
-				PointF[] PointF = new PointF[]
+				PointF[] corners = new PointF[]
 				{
 					this.Bounds.Location, new PointF(this.Bounds.Right, this.Bounds.Top),
 					new PointF(this.Bounds.Left, this.Bounds.Bottom)
 				};
-				Matrix M = new Matrix(gp.GetBounds(), PointF);
+				Matrix M = new Matrix(gp.GetBounds(), corners);
 				gp.Transform(M);
 			}
 			return gp;
 		}//CreateTextPath
 		//=====================================================================
-		public override System.Boolean HitTest(Graphics g, PointF p) {
+		public override bool HitTest(Graphics g, PointF p) {
 			// The text path is rebuilt from the current Text and Bounds, so the hit area always
 			// matches what Draw paints. Like Draw, an empty Text has nothing to hit.
 			if (String.IsNullOrEmpty(Text)) return false;
 			GraphicsPath gp = CreateTextPath();
-			RectangleF b = this.Bounds;
 
 			//Test if point is in path
 			if (gp.IsVisible(p)) return true;
@@ -85,12 +82,12 @@ namespace SelsaRo {
 			// with the drawn text.
 			gp.AddString(Text, TextFont.GetFamily(), 0, TextFont.Size, Path.Points[0].Point, StringFormat.GenericDefault);
 			if( StretchText ) {
-				PointF[] PointF = new PointF[]{
+				PointF[] corners = new PointF[]{
 					Bounds.Location, 
 					new PointF(Bounds.Right, Bounds.Top),
 					new PointF(Bounds.Left, Bounds.Bottom)
 				};
-				Matrix M = new Matrix(gp.GetBounds(), PointF);
+				Matrix M = new Matrix(gp.GetBounds(), corners);
 				gp.Transform(M);
 			}
 
