@@ -25,12 +25,12 @@ namespace BririNix
             this.DoubleBuffered = true;
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "FrameViewItem";
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.TimeLineItem_Paint);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.TimeLineItem_MouseMove);
-            this.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.TimeLineItem_MouseDoubleClick);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TimeLineItem_MouseDown);
-            this.Resize += new System.EventHandler(this.TimeLineItem_Resize);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.TimeLineItem_MouseUp);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FrameItem_Paint);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FrameItem_MouseMove);
+            this.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.FrameItem_MouseDoubleClick);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.FrameItem_MouseDown);
+            this.Resize += new System.EventHandler(this.FrameItem_Resize);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.FrameItem_MouseUp);
             this.ResumeLayout(false);
         }
 

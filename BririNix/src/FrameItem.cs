@@ -85,7 +85,7 @@ namespace BririNix
         {
             get { return frames; }
         }
-#region "Public events
+#region Public events
         public event EventHandler FrameAdded;
         public event EventHandler FrameDeleted;
         public event EventHandler FrameMoved;
@@ -123,12 +123,12 @@ namespace BririNix
         }
 
 #endregion
-#region "Private events"
+#region Private events
         /// <summary>
         /// Double-clicking empty space adds a one-cell frame there; double-clicking a frame only
         /// selects it.
         /// </summary>
-        private void TimeLineItem_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void FrameItem_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             int frameIdx = HitTestFrames(e.X, e.Y);
             if (frameIdx == -1)
@@ -150,7 +150,7 @@ namespace BririNix
         /// Pressing on a frame starts a drag. If the cursor was already switched to the resize
         /// arrow by the last move, the drag resizes the frame instead of moving it.
         /// </summary>
-        private void TimeLineItem_MouseDown(object sender, MouseEventArgs e)
+        private void FrameItem_MouseDown(object sender, MouseEventArgs e)
         {
             int frameIdx = HitTestFrames(e.X, e.Y);
 
@@ -178,7 +178,7 @@ namespace BririNix
         /// While dragging, a red preview is drawn straight onto the window over the cached image,
         /// without changing the frames. The real change waits for MouseUp.
         /// </summary>
-        private void TimeLineItem_MouseMove(object sender, MouseEventArgs e)
+        private void FrameItem_MouseMove(object sender, MouseEventArgs e)
         {
             if (isCapturing)
             {
@@ -226,7 +226,7 @@ namespace BririNix
         /// Applies the drag. A move or resize that would collide with another frame is dropped
         /// silently, yet FrameMoved is raised either way.
         /// </summary>
-        private void TimeLineItem_MouseUp(object sender, MouseEventArgs e)
+        private void FrameItem_MouseUp(object sender, MouseEventArgs e)
         {
             if (isCapturing)
             {
@@ -333,18 +333,18 @@ namespace BririNix
         {
         }
 #endregion
-#region "Drawing"
+#region Drawing
         /// <summary>
         /// Rebuilds the cached image on every paint and then copies it to the screen.
         /// </summary>
-        private void TimeLineItem_Paint(object sender, PaintEventArgs e)
+        private void FrameItem_Paint(object sender, PaintEventArgs e)
         {
             Redraw();
 
             e.Graphics.DrawImage(framesImage,0,0);
         }
 
-        private void TimeLineItem_Resize(object sender, EventArgs e)
+        private void FrameItem_Resize(object sender, EventArgs e)
         {
             if (framesImage != null)
             {
