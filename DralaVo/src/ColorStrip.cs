@@ -167,7 +167,7 @@ namespace DralaVo
         /// </summary>
         /// <param name="sender">Control that triggered the event</param>
         /// <param name="e">Event parameters</param>
-        private void GradientRange_ColorChanged(object sender, EventArgs e)
+        private void ColorRange_ColorChanged(object sender, EventArgs e)
         {
             // The values are compared before copying so the spin box and colorRange do not keep
             // setting each other; the second handler finds them equal and stops.
@@ -250,7 +250,7 @@ namespace DralaVo
             this.colorRange.TabIndex = 11;
             this.colorRange.Type = DralaVo.ColorRangeType.A;
             this.colorRange.Value = 255;
-            this.colorRange.ColorChanged += new System.EventHandler(this.GradientRange_ColorChanged);
+            this.colorRange.ColorChanged += new System.EventHandler(this.ColorRange_ColorChanged);
             //
             // ColorStrip
             //
